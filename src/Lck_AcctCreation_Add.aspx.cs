@@ -11,8 +11,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Data.SqlClient;
 using WELNONOFRW;
-using TTText;
-using OM_Locker;
+using WELNONO.OM_Locker;
 
 namespace WELNONO
 {

@@ -16,7 +16,6 @@ using TTDateWeb;
 using TTtext.FRW;
 using WELNONOFRW.FRW.TTDeveloper;
 using WELNONOFRW.FRW.TTXMLMessage;
-using WELNONO.LCK;
 using WELNONO.OM_Locker;
 
 namespace WELNONO

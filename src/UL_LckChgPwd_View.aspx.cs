@@ -12,7 +12,6 @@ using System.Runtime.CompilerServices;
 
 using System.Web.Services;
 using WELNONOFRW.FRW.TTXMLMessage;
-using TTDateWeb.Web.UI.TTDateWebLayer.WebControls;
 using WELNONO;
 
 using WELNONOFRW.FRW.TTDeveloper;

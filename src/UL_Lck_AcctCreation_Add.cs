@@ -573,10 +573,10 @@ public partial class UL_Lck_AcctCreation_Add : System.Web.UI.Page
             int Loopj2 = Arr1.Length - 1;
             for (i = 0; i <= Loopj2; i++)
             {
-                // Strings.Compare treats a null FnName the same as an empty one. A non-empty name
+                // Strings.StrComp treats a null FnName the same as an empty one. A non-empty name
                 // builds a script call for each task; an empty name hands each task to
                 // FnExeCuteServerTasks instead.
-                if (Strings.Compare(FnName, "", CompareMethod.Binary) != 0)
+                if (Strings.StrComp(FnName, "", CompareMethod.Binary) != 0)
                 {
                     // With FnName "FnExecuteTasks" and the value "A|B", this builds
                     // FnExecuteTasks('A');FnExecuteTasks('B');
