@@ -33,6 +33,7 @@ namespace WELNONO.OM_Locker
         {
             string StrErr = "";
             objXmlMsg.FuncGetXMLString(StrXml, ref ColnEntVar, ref dsFlds, ref StrErr, "");
+            StrErr = "";
             lock (ObjWELNONO.SyncRoot)
             {
                 db = ObjWELNONO.FnLoad();
