@@ -2,6 +2,9 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 
+// The tests share one store and its safes, so they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace WELNONO.Tests
 {
     /// <summary>
@@ -34,7 +37,10 @@ namespace WELNONO.Tests
             b.Set("CBOAcctType", "S").Set("TTDOpeningDt", "15/01/2026").Set("TTNTennureMonths", "12").Set("CBOCyID", "INR")
                 .Check("CKLChargeId$0", true).Set("MULRemarks", "Keys & papers");
             if (save)
+            {
                 await b.Tool("SAVE");
+                Xunit.Assert.Equal("Locker account " + acct + " saved, awaiting authorisation", b.Message);
+            }
             return b;
         }
 
