@@ -54,11 +54,6 @@ namespace WELNONO.OM_Locker
             }
         }
 
-        protected string NotYet()
-        {
-            throw new LockerError("This action is not available yet");
-        }
-
         public string[] FnInitPage(string StrXml, bool blnAllowOverride)
         {
             return FnRun(StrXml, () =>
@@ -99,7 +94,7 @@ namespace WELNONO.OM_Locker
                         Set(Main, "BusnsDt", Get(Ctl, "BusnsDate"));
                     return "";
             }
-            return NotYet();
+            return "";
         }
 
         //  ---- the dataset of the message ----
