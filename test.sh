@@ -9,7 +9,7 @@ setsid ./start.sh > "/tmp/welnono-test-$PORT.log" 2>&1 &
 SERVER=$!
 trap 'kill -- -$SERVER 2>/dev/null' EXIT
 for i in $(seq 1 120); do
-    curl -s -o /dev/null "http://127.0.0.1:$PORT/UL_Lck_AcctCreation_Add.aspx" && break
+    curl -sf -o /dev/null "http://127.0.0.1:$PORT/UL_Lck_AcctCreation_Add.aspx" && break
     if ! kill -0 $SERVER 2>/dev/null; then cat "/tmp/welnono-test-$PORT.log"; exit 1; fi
     sleep 1
 done
