@@ -22,7 +22,7 @@ namespace WELNONO.Tests
             Assert.Equal("Asha Menon", b.Value("LBLAcctName"));
             Assert.True(b.Disabled("TXTAcctID"));
 
-            b = await Browser.Open("UL_Lck_AcctCreation_Add.aspx?MID=LCK02");
+            b = await Browser.Open("UL_Lck_AcctCreation_Add.aspx");
             await b.Post("btnChildMnu");
             Assert.DoesNotContain("<a href=", b.Html);
         }

@@ -28,7 +28,7 @@ namespace WELNONO.OM_Locker
                 {
                     if (Convert.ToString(row["MnuID"]) == StrMenuId)
                         menus.Rows.Add(row["MnuID"], row["MnuName"]);
-                    if (Convert.ToString(row["ParentMnuID"]) == StrMenuId)
+                    if (StrMenuId != "" && Convert.ToString(row["ParentMnuID"]) == StrMenuId)
                         items.Rows.Add(StrMenuId, row["MnuID"], row["MnuName"], row["Url"]);
                 }
             return ds;
