@@ -15,6 +15,7 @@ namespace WELNONO.Tests
             await Locker.Keys(b, acct).GetIt("TXTAcctID");
             Assert.Equal("Asha Menon", b.Value("DTXTAcctID"));
             Assert.Equal(DateTime.Today.ToString("dd/MM/yyyy"), b.Value("TTDBusnsDt_TEXT"));
+            Assert.Equal("", b.Value("MULRemarks"));
             await b.Set("CBOOperation", "D").Set("TIMInTime", inTime).Set("TIMOutTime", outTime).Set("MULRemarks", "Deed & copy").Tool("SAVE");
             return b;
         }

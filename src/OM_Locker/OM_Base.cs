@@ -184,7 +184,8 @@ namespace WELNONO.OM_Locker
         {
             DataRow m = Main, c = Ctl;
             foreach (string StrCol in AcctCols)
-                Set(m, StrCol, Get(acct, StrCol));
+                if (StrCol != "Remarks" || m.Table.TableName == "LCK_tInstEnt")
+                    Set(m, StrCol, Get(acct, StrCol));
             Set(m, "DBrID", Get(FnFind("SAM_tBrMst", "BrID", Get(acct, "BrID")), "BrName"));
             Set(m, "DPrdID", Get(FnFind("SAM_tPrdMst", "PrdID", Get(acct, "PrdID")), "PrdName"));
             Set(m, "DAcctID", Get(acct, "AcctName"));
