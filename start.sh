@@ -33,7 +33,6 @@ http {
     }
 }
 CONF
-export MONO_IOMAP=all
 fastcgi-mono-server4 --applications=/:"$PWD/src" --socket=tcp:127.0.0.1:$FCGI_PORT --printlog > "$RUN/fastcgi.log" 2>&1 &
 FCGI_PID=$!
 trap 'kill $FCGI_PID 2>/dev/null' EXIT

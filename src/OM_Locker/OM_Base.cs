@@ -31,9 +31,9 @@ namespace WELNONO.OM_Locker
         //  Unpacks the message, runs the action on the store and packs the reply; an error stores nothing
         protected string[] FnRun(string StrXml, Func<string> FnAction, bool blnSave)
         {
-            string StrErr = "";
-            objXmlMsg.FuncGetXMLString(StrXml, ref ColnEntVar, ref dsFlds, ref StrErr, "");
-            StrErr = "";
+            string StrInErrMsg = "", StrErr = "";
+            StrSlip = null;
+            objXmlMsg.FuncGetXMLString(StrXml, ref ColnEntVar, ref dsFlds, ref StrInErrMsg, "");
             lock (ObjWELNONO.SyncRoot)
             {
                 db = ObjWELNONO.FnLoad();

@@ -47,17 +47,17 @@ namespace WELNONO.OM_Locker
                 int IntId = 0;
                 foreach (DataRow row in tbl.Rows)
                     IntId = Math.Max(IntId, int.Parse(Get(row, "LckOprId")));
-                DataRow opr2 = tbl.NewRow();
+                DataRow oprNew = tbl.NewRow();
                 foreach (string StrCol in new[] { "PrdID", "BusnsDt", "Operation", "InTime", "OutTime", "Remarks" })
-                    opr2[StrCol] = Get(m, StrCol).Trim();
-                opr2["BrID"] = Get(acct, "BrID");
-                opr2["AcctID"] = Get(acct, "AcctID");
-                opr2["LckOprId"] = (IntId + 1).ToString();
-                opr2["ModifiedBy"] = Ev("evUsrId");
-                opr2["ModifiedDate"] = Today();
-                tbl.Rows.Add(opr2);
-                Set(m, "LckOprId", opr2["LckOprId"]);
-                return "Locker operation " + opr2["LckOprId"] + " saved for account " + Get(acct, "AcctID");
+                    oprNew[StrCol] = Get(m, StrCol).Trim();
+                oprNew["BrID"] = Get(acct, "BrID");
+                oprNew["AcctID"] = Get(acct, "AcctID");
+                oprNew["LckOprId"] = (IntId + 1).ToString();
+                oprNew["ModifiedBy"] = Ev("evUsrId");
+                oprNew["ModifiedDate"] = Today();
+                tbl.Rows.Add(oprNew);
+                Set(m, "LckOprId", oprNew["LckOprId"]);
+                return "Locker operation " + oprNew["LckOprId"] + " saved for account " + Get(acct, "AcctID");
             }, true);
         }
 
