@@ -179,6 +179,15 @@ namespace WELNONO.OM_Locker
             return acct;
         }
 
+        //  The account of the screen's keys: filled in on a view screen, and only an open one on an add screen
+        protected DataRow FnScreenAcct()
+        {
+            DataRow acct = FnAcct(FnRequired(Main, "AcctID", "Account ID"), Ev("evScrType") == "A");
+            if (Ev("evScrType") == "V")
+                FnFillAcct(acct);
+            return acct;
+        }
+
         //  Puts a stored account (or one of its history rows) on the screen, with its status variables
         protected void FnFillAcct(DataRow acct)
         {

@@ -12,13 +12,10 @@ namespace WELNONO.OM_Locker
         {
             return FnRun(StrXml, () =>
             {
-                string StrAcctID = FnRequired(Main, "AcctID", "Account ID");
-                DataRow acct = FnAcct(StrAcctID, Ev("evScrType") == "A");
+                DataRow acct = FnScreenAcct();
+                string StrAcctID = Get(acct, "AcctID");
                 if (Ev("evScrType") == "V")
-                {
-                    FnFillAcct(acct);
                     return "";
-                }
                 string StrStatus = Get(Main, "AccStatus");
                 if (StrStatus == "R")
                 {

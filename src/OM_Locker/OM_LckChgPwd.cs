@@ -11,13 +11,10 @@ namespace WELNONO.OM_Locker
         {
             return FnRun(StrXml, () =>
             {
-                string StrAcctID = FnRequired(Main, "AcctID", "Account ID");
-                DataRow acct = FnAcct(StrAcctID, Ev("evScrType") == "A");
+                DataRow acct = FnScreenAcct();
+                string StrAcctID = Get(acct, "AcctID");
                 if (Ev("evScrType") == "V")
-                {
-                    FnFillAcct(acct);
                     return "";
-                }
                 string StrNewPassWord = FnRequired(Ctl, "NewPassWord", "New PassWord");
                 FnChangeAcct(acct, "PASSWORD");
                 acct["Password"] = StrNewPassWord;
