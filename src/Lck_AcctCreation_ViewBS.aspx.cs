@@ -63,10 +63,7 @@ public partial class UL_Lck_AcctCreation_View : System.Web.UI.Page
             LVLBOpeningDt.Text = FnAsgnCaptn(ref xmlDoc, "Date of Opening", "OpeningDt", objTdll.FNReadResource(strFuncCode + "_OpeningDt", strlang, "CAPTION"));
             LVLBExpiryDt.Text = FnAsgnCaptn(ref xmlDoc, "Date of Expiry", "ExpiryDt", objTdll.FNReadResource(strFuncCode + "_ExpiryDt", strlang, "CAPTION"));
             LVLBAcctType.Text = FnAsgnCaptn(ref xmlDoc, "Account Type", "AcctType", objTdll.FNReadResource(strFuncCode + "_AcctType", strlang, "CAPTION"));
-            // The "Size" key and the LVLBSize label carry the default text "Safe ID". Renaming the
-            // key to match the text would break lookups for any resources already stored under
-            // "_Size".
-            LVLBSize.Text = FnAsgnCaptn(ref xmlDoc, "Safe ID", "Size", objTdll.FNReadResource(strFuncCode + "_Size", strlang, "CAPTION"));
+            LVLBSize.Text = FnAsgnCaptn(ref xmlDoc, "Size", "Size", objTdll.FNReadResource(strFuncCode + "_Size", strlang, "CAPTION"));
             LVLBAcctName.Text = FnAsgnCaptn(ref xmlDoc, "Account Name", "AcctName", objTdll.FNReadResource(strFuncCode + "_AcctName", strlang, "CAPTION"));
             LVLBDOB.Text = FnAsgnCaptn(ref xmlDoc, "Date of Birth", "DOB", objTdll.FNReadResource(strFuncCode + "_DOB", strlang, "CAPTION"));
             LCHKAcctLevelAdd.Text = FnAsgnCaptn(ref xmlDoc, "Account Level Address", "AcctLevelAdd", objTdll.FNReadResource(strFuncCode + "_AcctLevelAdd", strlang, "CAPTION"));

@@ -142,7 +142,7 @@ namespace WELNONO
 					LTTDOpeningDt_TEXT.Text = FnAsgnCaptn(ref xmlDoc,"Date of Opening", "OpeningDt", objTdll.FNReadResource(StrBuildPgname + "_OpeningDt", strlang,"CAPTION"));				
 					LLBLExpiryDt.Text = FnAsgnCaptn(ref xmlDoc,"Date of Expiry", "ExpiryDt", objTdll.FNReadResource(StrBuildPgname + "_ExpiryDt", strlang,"CAPTION"));
 					LCBOAcctType.Text = FnAsgnCaptn(ref xmlDoc,"Account Type", "AcctType", objTdll.FNReadResource(StrBuildPgname + "_AcctType", strlang,"CAPTION"));					
-					LTXTSize.Text = FnAsgnCaptn(ref xmlDoc,"Safe ID", "Size", objTdll.FNReadResource(StrBuildPgname + "_Size", strlang,"CAPTION"));
+					LTXTSize.Text = FnAsgnCaptn(ref xmlDoc,"Size", "Size", objTdll.FNReadResource(StrBuildPgname + "_Size", strlang,"CAPTION"));
 					LLBLAcctName.Text = FnAsgnCaptn(ref xmlDoc,"Account Name", "AcctName", objTdll.FNReadResource(StrBuildPgname + "_AcctName", strlang,"CAPTION"));					
 					LLBLDOB.Text = FnAsgnCaptn(ref xmlDoc,"Date of Birth", "DOB", objTdll.FNReadResource(StrBuildPgname + "_DOB", strlang,"CAPTION"));
 					LCHKAcctLevelAdd.Text = FnAsgnCaptn(ref xmlDoc,"Account Level Address", "AcctLevelAdd", objTdll.FNReadResource(StrBuildPgname + "_AcctLevelAdd", strlang,"CAPTION"));				

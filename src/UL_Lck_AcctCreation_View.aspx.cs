@@ -472,7 +472,7 @@ public string FnXMLforCaption()
    "</Table>  " +
    "<Table>    " +
    "<PageCtlName>Size</PageCtlName>    " +
-   "<PageCtlCaption>Safe ID</PageCtlCaption>  " +
+   "<PageCtlCaption>Size</PageCtlCaption>  " +
    "</Table>  " +
    "<Table>    " +
    "<PageCtlName>TennureMonths</PageCtlName>    " +
