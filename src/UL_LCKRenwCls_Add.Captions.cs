@@ -18,9 +18,6 @@ namespace WELNONO
 
         private object FnExeCuteServerTasks(string TaskName)
         {
-            // This is null, and it is what every path returns.
-            object functionReturnValue = default;
-
             // The string switch matches exact, case-sensitive task names. A null or unlisted name
             // matches no case and returns null.
             switch (TaskName)
@@ -36,7 +33,7 @@ namespace WELNONO
                     }
             }
 
-            return functionReturnValue;
+            return null;
         }
     }
 }

@@ -21,7 +21,6 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 	/// </summary>
 	public object FnInitDataset()
 	{
-		object functionReturnValue = null;
 		DataColumnCollection DtTbl = default(DataColumnCollection);
 		DataRow Row = default(DataRow);
 		try
@@ -82,7 +81,7 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 		{
 			throw err;
 		}
-		return functionReturnValue;
+		return null;
 	}
 	
 	/// <summary>
@@ -92,7 +91,6 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 	/// </summary>
 	public object FnAssignToDataset()
 	{
-		object functionReturnValue = null;
 		try
 		{
             DataRow Row = default(DataRow);
@@ -149,7 +147,7 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
                 dsFlds.Tables["TBLOMTASK"].Rows.Add(Row);
             }
             ProcClearOMTaskDS(ref dsFlds);
-            return functionReturnValue;
+            return null;
         }
 		catch (Exception err)
 		{
@@ -163,7 +161,6 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 	/// </summary>
 	public object FnRetriveFromDs()
 	{
-		object functionReturnValue = null;
 		try
 		{
             sbRecStatus.InnerText = FnRtnColValue("evRecStatus");
@@ -228,7 +225,7 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
             // The OM task group is applied only after all controls are filled, so its settings act
             // on the loaded values.
             FnGetOMTaskGroup(dsFlds);
-            return functionReturnValue;
+            return null;
         }
 		catch (Exception err)
 		{
@@ -244,8 +241,7 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 		{
 			throw err;
 		}
-		object functionReturnValue = null;
-		return functionReturnValue;
+		return null;
 	}
 	/// <summary>
 	/// Clears only the non-key fields. The branch and account keys, OprBrID, PrevExpDate and
@@ -273,8 +269,7 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 		{
 			throw err;
 		}
-		object functionReturnValue = null;
-		return functionReturnValue;
+		return null;
 	}
 	public object FnClearParentFrmKeyCtls()
 	{
@@ -285,8 +280,7 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 		{
 			throw err;
 		}
-		object functionReturnValue = null;
-		return functionReturnValue;
+		return null;
 	}
 	/// <summary>
 	/// Clears the branch and account key fields, both the D-prefixed controls and the TXT controls.
@@ -305,15 +299,13 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 		{
 			throw err;
 		}
-		object functionReturnValue = null;
-		return functionReturnValue;
+		return null;
 	}
 	/// <summary>
 	/// The status list gets focus only when it is enabled. Both branches do the same thing.
 	/// </summary>
 	public object FnFocusToFirstCtl()
 	{
-		object functionReturnValue = null;
 		try
 		{
 			if (IsChildPage)
@@ -331,7 +323,7 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 		{
 			throw err;
 		}
-		return functionReturnValue;
+		return null;
 	}
 	public object FnEnableParentFrmCtls(bool Enabled)
 	{
@@ -342,8 +334,7 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 		{
 			throw err;
 		}
-		object functionReturnValue = null;
-		return functionReturnValue;
+		return null;
 	}
 	public object FnEnableCtls(bool Enabled)
 	{
@@ -360,8 +351,7 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 		{
 			throw err;
 		}
-		object functionReturnValue = null;
-		return functionReturnValue;
+		return null;
 	}
 	public object FnEnableParentFrmBtnCtls(bool Enabled)
 	{
@@ -372,8 +362,7 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 		{
 			throw err;
 		}
-		object functionReturnValue = null;
-		return functionReturnValue;
+		return null;
 	}
 	public object FnEnableBtnCtls(bool Enabled)
 	{
@@ -384,8 +373,7 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 		{
 			throw err;
 		}
-		object functionReturnValue = null;
-		return functionReturnValue;
+		return null;
 	}
 	public object FnEnableParentFrmKeyCtls(bool Enabled)
 	{
@@ -396,8 +384,7 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 		{
 			throw err;
 		}
-		object functionReturnValue = null;
-		return functionReturnValue;
+		return null;
 	}
 	public object FnEnableKeyCtls(bool Enabled)
 	{
@@ -411,8 +398,7 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 		{
 			throw err;
 		}
-		object functionReturnValue = null;
-		return functionReturnValue;
+		return null;
 	}
 	public object FnEnableParentFrmSubKeyCtls(bool Enabled)
 	{
@@ -423,8 +409,7 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 		{
 			throw err;
 		}
-		object functionReturnValue = null;
-		return functionReturnValue;
+		return null;
 	}
 	/// <summary>
 	/// Toggles the branch and account lookup icons. The class attribute is removed before the new
@@ -453,8 +438,7 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 		{
 			throw err;
 		}
-		object functionReturnValue = null;
-		return functionReturnValue;
+		return null;
 	}
 	public object FnEnableParentFrmSubCtls(bool Enabled)
 	{
@@ -465,8 +449,7 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 		{
 			throw err;
 		}
-		object functionReturnValue = null;
-		return functionReturnValue;
+		return null;
 	}
 	public object FnEnableSubCtls(bool Enabled)
 	{
@@ -477,8 +460,7 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 		{
 			throw err;
 		}
-		object functionReturnValue = null;
-		return functionReturnValue;
+		return null;
 	}
 	/// <summary>
 	/// Copies one dataset cell from row 0 of TableName into Hdnxml, and only when SetXml is true.
@@ -495,8 +477,7 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 		{
 			throw err;
 		}
-		object functionReturnValue = null;
-		return functionReturnValue;
+		return null;
 	}
 	/// <summary>
 	/// Resets row 0 of every table to empty values, creating the row if it is missing. Remarks are
@@ -504,7 +485,6 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 	/// </summary>
 	public object FnClearDataset()
 	{
-		object functionReturnValue = null;
 		try
 		{
             DataRow Row = default(DataRow);
@@ -558,7 +538,7 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
                 dsFlds.Tables["TBLOMTASK"].Rows.Add(Row);
             }
             ProcClearOMTaskDS(ref dsFlds);
-            return functionReturnValue;
+            return null;
         }
 		catch (Exception err)
 		{
@@ -573,7 +553,6 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 	/// </summary>
 	public object FnShowNonKeyFlds(bool ShwNonKeyflds, bool IsSetFocus = true)
 	{
-		object functionReturnValue = null;
 		try
 		{
 			if (IsChildPage)
@@ -606,7 +585,7 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 		{
 			throw err;
 		}
-		return functionReturnValue;
+		return null;
 	}
 
 	/// <summary>
@@ -615,7 +594,6 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 	/// </summary>
 	public object FnFocusToFirstKCtl()
 	{
-		object functionReturnValue = null;
 		try
 		{
 			if (IsChildPage)
@@ -633,7 +611,7 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 		{
 			throw err;
 		}
-		return functionReturnValue;
+		return null;
 	}
 
     /// <summary>
@@ -743,10 +721,8 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 		{
 			int i = 0;
 			string[] Str1 = null;
-			int cnt = 0;
 			Str1 = Strings.Split(Value, "|");
-			cnt = Str1.Length - 1;
-			for (i = 0; i <= cnt; i++)
+			for (i = 0; i <= Str1.Length - 1; i++)
 			{
 				if (FnName != "")
 				{
@@ -771,7 +747,6 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 	/// </summary>
 	public string FnExecuteTask(bool IsFromPB = false)
 	{
-		string functionReturnValue = null;
 		try
 		{
 			string JVScriptBlock = null;
@@ -794,7 +769,7 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 			    FnSplitTaskGrp(Conversions.ToString(ViewState["ScrTaskName"]), "");
 			    AsgnEntColintoStorage();
 			}
-			return functionReturnValue;
+			return null;
 		}
 		catch (Exception err)
 		{

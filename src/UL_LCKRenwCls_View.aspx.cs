@@ -24,7 +24,6 @@ namespace WELNONO
 		/// </summary>
 		public object FnAssignToDataset()
 		{
-			object functionReturnValue = default(object);
 			try
 			{
 				DataRow drowLCK_tInstEnt;
@@ -85,7 +84,7 @@ namespace WELNONO
 			{
 				throw;
 			}
-			return functionReturnValue;
+			return null;
 		}
 
 		/// <summary>
@@ -95,7 +94,6 @@ namespace WELNONO
 		/// </summary>
 		public object FnRetriveFromDs()
 		{
-			object functionReturnValue = default(object);
 			try
 			{
 				DataRow drowLCK_tInstEnt;
@@ -163,7 +161,7 @@ namespace WELNONO
 			{
 				throw;
 			}
-			return functionReturnValue;
+			return null;
 		}
 
 		public object FnClearParentFrmCtls()
@@ -175,8 +173,7 @@ namespace WELNONO
 			{
 				throw;
 			}
-			object functionReturnValue = default(object);
-			return functionReturnValue;
+			return null;
 		}
 		/// <summary>
 		/// Clears the non-key fields shown after an account is loaded. The branch and account keys
@@ -203,8 +200,7 @@ namespace WELNONO
 			{
 				throw;
 			}
-			object functionReturnValue = default(object);
-			return functionReturnValue;
+			return null;
 		}
 		
 		public object FnClearParentFrmKeyCtls()
@@ -216,8 +212,7 @@ namespace WELNONO
 			{
 				throw;
 			}
-			object functionReturnValue = default(object);
-			return functionReturnValue;
+			return null;
 		}
 		public object FnClearKeyCtls()
 		{
@@ -232,13 +227,11 @@ namespace WELNONO
 			{
 				throw;
 			}
-			object functionReturnValue = default(object);
-			return functionReturnValue;
+			return null;
 		}
 
 		public object FnFocusToFirstCtl()
 		{
-			object functionReturnValue = default(object);
 			try
 			{
 				if (IsChildPage)
@@ -256,7 +249,7 @@ namespace WELNONO
 			{
 				throw;
 			}
-			return functionReturnValue;
+			return null;
 		}
 
 		public object FnEnableParentFrmCtls(bool Enabled)
@@ -268,8 +261,7 @@ namespace WELNONO
 			{
 				throw;
 			}
-			object functionReturnValue = default(object);
-			return functionReturnValue;
+			return null;
 		}
 		public object FnEnableCtls(bool Enabled)
 		{
@@ -286,8 +278,7 @@ namespace WELNONO
 			{
 				throw;
 			}
-			object functionReturnValue = default(object);
-			return functionReturnValue;
+			return null;
 		}
 		
 		public object FnEnableParentFrmBtnCtls(bool Enabled)
@@ -299,8 +290,7 @@ namespace WELNONO
 			{
 				throw;
 			}
-			object functionReturnValue = default(object);
-			return functionReturnValue;
+			return null;
 		}
 	   public object FnEnableBtnCtls(bool Enabled)
 		{
@@ -311,8 +301,7 @@ namespace WELNONO
 			{
 				throw;
 			}
-			object functionReturnValue = default(object);
-			return functionReturnValue;
+			return null;
 		}
 
 		public object FnEnableParentFrmKeyCtls(bool Enabled)
@@ -324,8 +313,7 @@ namespace WELNONO
 			{
 				throw;
 			}
-			object functionReturnValue = default(object);
-			return functionReturnValue;
+			return null;
 		}
 		public object FnEnableKeyCtls(bool Enabled)
 		{
@@ -339,8 +327,7 @@ namespace WELNONO
 			{
 				throw;
 			}
-			object functionReturnValue = default(object);
-			return functionReturnValue;
+			return null;
 		}
 		public object FnEnableParentFrmSubKeyCtls(bool Enabled)
 		{
@@ -351,8 +338,7 @@ namespace WELNONO
 			{
 				throw;
 			}
-			object functionReturnValue = default(object);
-			return functionReturnValue;
+			return null;
 		}
 
 		/// <summary>
@@ -383,8 +369,7 @@ namespace WELNONO
 			{
 				throw;
 			}
-			object functionReturnValue = default(object);
-			return functionReturnValue;
+			return null;
 		}
 		public object FnEnableParentFrmSubCtls(bool Enabled)
 		{
@@ -395,8 +380,7 @@ namespace WELNONO
 			{
 				throw;
 			}
-			object functionReturnValue = default(object);
-			return functionReturnValue;
+			return null;
 		}
 
 		public object FnEnableSubCtls(bool Enabled)
@@ -408,8 +392,7 @@ namespace WELNONO
 			{
 				throw;
 			}
-			object functionReturnValue = default(object);
-			return functionReturnValue;
+			return null;
 		}
 		/// <summary>
 		/// Copies the stored value of one column in row 0 of the named table into the hidden XML
@@ -427,8 +410,7 @@ namespace WELNONO
 			{
 				throw;
 			}
-			object functionReturnValue = default(object);
-			return functionReturnValue;
+			return null;
 		}
 		/// <summary>
 		/// Blanks every mapped column in row 0 of each table. The rows are kept rather than
@@ -436,7 +418,6 @@ namespace WELNONO
 		/// </summary>
 		public object FnClearDataset()
 		{
-			object functionReturnValue = default(object);
 			try
 			{
 				DataRow drowLCK_tInstEnt;
@@ -493,7 +474,7 @@ namespace WELNONO
 			{
 				throw;
 			}
-			return functionReturnValue;
+			return null;
 		}
 		/// <summary>
 		/// Puts the page into one of two modes. In the key mode only the branch, product and
@@ -502,7 +483,6 @@ namespace WELNONO
 		/// </summary>
 		public object FnShowNonKeyFlds(bool ShwNonKeyflds, bool IsSetFocus = true)
 		{
-			object functionReturnValue = default(object);
 			try
 			{
 				if (IsChildPage)
@@ -537,11 +517,10 @@ namespace WELNONO
 			{
 				throw;
 			}
-			return functionReturnValue;
+			return null;
 		}
 		public object FnFocusToFirstKCtl()
 		{
-			object functionReturnValue = default(object);
 			try
 			{
 				if (IsChildPage)
@@ -559,7 +538,7 @@ namespace WELNONO
 			{
 				throw;
 			}
-			return functionReturnValue;
+			return null;
 		}
 		/// <summary>
 		/// Saves the screen through the business layer. The order matters: the screen is copied
@@ -694,7 +673,6 @@ namespace WELNONO
 		}
 		public string FnExecuteTask(bool IsFromPB = false)
 		{
-			string functionReturnValue = default(string);
 			try
 			{
 				// The task list comes back from the business layer in the evTaskName column. It is
@@ -726,7 +704,7 @@ namespace WELNONO
 			{
 				throw;
 			}
-			return functionReturnValue;
+			return null;
 		}
 
 		/// <summary>
@@ -751,13 +729,12 @@ namespace WELNONO
 		/// </summary>
 		private object FnExeCuteServerTasks(string TaskName)
 		{
-			object functionReturnValue = default(object);
 			switch (TaskName)
 			{
 				default:
 					break;
 			}
-			return functionReturnValue;
+			return null;
 		}
 	}
 }

@@ -606,9 +606,7 @@ namespace WELNONO
 				// yields three entries, and the empty one is still emitted or dispatched.
 				string[] strSplit = Microsoft.VisualBasic.Strings.Split(Value, "|", -1,CompareMethod.Binary);
 				
-				int ub =  strSplit.Length-1;
-					
-				for(i = 0; i<= ub; i++)
+				for(i = 0; i<= strSplit.Length-1; i++)
 				{
 					// A non-empty FnName builds client script text. An empty FnName runs the tasks
 					// on the server and returns null, because strStore is never appended to.

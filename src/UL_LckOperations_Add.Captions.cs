@@ -20,12 +20,10 @@ namespace WELNONO
 		{
 			try
 			{
-				string VrStrXml ="";
 				// Names must match the page's control names exactly to pick up a caption; a
 				// control with no entry here gets none. Captions are literal text, so adding one
 				// containing & or < would need escaping.
-				VrStrXml = "<DETAIL>  <Table>    <PageCtlName>AcctID</PageCtlName>    <PageCtlCaption>Account ID</PageCtlCaption>  </Table>  <Table>    <PageCtlName>BrID</PageCtlName>    <PageCtlCaption>Branch ID</PageCtlCaption>  </Table>  <Table>    <PageCtlName>BusnsDate</PageCtlName>    <PageCtlCaption>Business Date</PageCtlCaption>  </Table>  <Table>    <PageCtlName>BusnsDt</PageCtlName>    <PageCtlCaption>Operation Date</PageCtlCaption>  </Table>  <Table>    <PageCtlName>InTime</PageCtlName>    <PageCtlCaption>In Time</PageCtlCaption>  </Table>  <Table>    <PageCtlName>LckOprId</PageCtlName>    <PageCtlCaption>Locker Operation ID</PageCtlCaption>  </Table>  <Table>    <PageCtlName>Operation</PageCtlName>    <PageCtlCaption>Operation</PageCtlCaption>  </Table>  <Table>    <PageCtlName>OprBrID</PageCtlName>    <PageCtlCaption>OprBRID</PageCtlCaption>  </Table>  <Table>    <PageCtlName>OutTime</PageCtlName>    <PageCtlCaption>Out Time</PageCtlCaption>  </Table>  <Table>    <PageCtlName>PGCaption</PageCtlName>    <PageCtlCaption>Locker Operation Details</PageCtlCaption>  </Table>  <Table>    <PageCtlName>PrdID</PageCtlName>    <PageCtlCaption>Product ID</PageCtlCaption>  </Table>  <Table>    <PageCtlName>Remarks</PageCtlName>    <PageCtlCaption>Remarks</PageCtlCaption>  </Table></DETAIL>";
-				return VrStrXml;
+				return "<DETAIL>  <Table>    <PageCtlName>AcctID</PageCtlName>    <PageCtlCaption>Account ID</PageCtlCaption>  </Table>  <Table>    <PageCtlName>BrID</PageCtlName>    <PageCtlCaption>Branch ID</PageCtlCaption>  </Table>  <Table>    <PageCtlName>BusnsDate</PageCtlName>    <PageCtlCaption>Business Date</PageCtlCaption>  </Table>  <Table>    <PageCtlName>BusnsDt</PageCtlName>    <PageCtlCaption>Operation Date</PageCtlCaption>  </Table>  <Table>    <PageCtlName>InTime</PageCtlName>    <PageCtlCaption>In Time</PageCtlCaption>  </Table>  <Table>    <PageCtlName>LckOprId</PageCtlName>    <PageCtlCaption>Locker Operation ID</PageCtlCaption>  </Table>  <Table>    <PageCtlName>Operation</PageCtlName>    <PageCtlCaption>Operation</PageCtlCaption>  </Table>  <Table>    <PageCtlName>OprBrID</PageCtlName>    <PageCtlCaption>OprBRID</PageCtlCaption>  </Table>  <Table>    <PageCtlName>OutTime</PageCtlName>    <PageCtlCaption>Out Time</PageCtlCaption>  </Table>  <Table>    <PageCtlName>PGCaption</PageCtlName>    <PageCtlCaption>Locker Operation Details</PageCtlCaption>  </Table>  <Table>    <PageCtlName>PrdID</PageCtlName>    <PageCtlCaption>Product ID</PageCtlCaption>  </Table>  <Table>    <PageCtlName>Remarks</PageCtlName>    <PageCtlCaption>Remarks</PageCtlCaption>  </Table></DETAIL>";
 			}
 			catch (Exception)
 			{
@@ -37,8 +35,7 @@ namespace WELNONO
 		/// </summary>
 		private object FnExeCuteServerTasks(string TaskName)
 		{
-			object ReturnValue = null;
-			return ReturnValue;
+			return null;
 		}
 	}
 }

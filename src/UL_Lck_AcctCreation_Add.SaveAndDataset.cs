@@ -190,7 +190,6 @@ namespace WELNONO
 		//To Assign key field value to session
 		public object ProcAsgnKeyFldValToSes()
 		{
-			object objR = default(object);
 			try
 			{
 				// The session prefix is the second part of HdnPageQryStrVal as returned by
@@ -212,7 +211,7 @@ namespace WELNONO
 			{
 				throw;
 			}
-			return objR;
+			return null;
 		}
 
 #endregion
@@ -222,7 +221,6 @@ namespace WELNONO
 		//To initialize dataset
 		public object FnInitDataset()
 		{
-			object objR = default(object);
 			try
 			{
 				dsFlds = new DataSet();
@@ -314,7 +312,7 @@ namespace WELNONO
 			{
 				throw;
 			}
-			return objR;
+			return null;
 		}
 
 #endregion
@@ -325,7 +323,6 @@ namespace WELNONO
 		//To Assign values to respective dataset fields and assign to dataset
 		public object FnAssignToDataset()
 		{
-			object objR = default(object);
 			try
 			{
 				//"LCK_tInstEnt" 
@@ -436,7 +433,7 @@ namespace WELNONO
 			{
 				throw;
 			}
-			return objR;
+			return null;
 		}
 
 #endregion
@@ -446,7 +443,6 @@ namespace WELNONO
 		//To Retrive values from dataset
 		public object FnRetriveFromDs()
 		{
-			object objR = default(object);
 			try
 			{
 
@@ -575,7 +571,7 @@ namespace WELNONO
 			{
 				throw;
 			}
-			return objR;
+			return null;
 		}
 #endregion
 

@@ -572,8 +572,7 @@ public partial class UL_Lck_AcctCreation_Add : System.Web.UI.Page
             int i;
             // Task names are separated by "|". For example, "A|B" yields two entries, A and B.
             Arr1 = Strings.Split(Value, "|", -1, CompareMethod.Binary);
-            int Loopj2 = Arr1.Length - 1;
-            for (i = 0; i <= Loopj2; i++)
+            for (i = 0; i <= Arr1.Length - 1; i++)
             {
                 // Strings.StrComp treats a null FnName the same as an empty one. A non-empty name
                 // builds a script call for each task; an empty name hands each task to
