@@ -104,21 +104,21 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
                 dsFlds.Tables["LCK_tInstEnt"].Rows.Add(Row);
             }
             tblRow3 = dsFlds.Tables["LCK_tInstEnt"].Rows[0];
-            tblRow3["DBrID"] = DTXTBrID.Text.ToString();
-            tblRow3["BrID"] = TXTBrID.Text.ToString();
-            tblRow3["DPrdID"] = DLBLPrdID.Text.ToString();
-            tblRow3["PrdID"] = LBLPrdID.Text.ToString();
-            tblRow3["DAcctID"] = DTXTAcctID.Text.ToString();
-            tblRow3["AcctID"] = TXTAcctID.Text.ToString();
-            tblRow3["AcctName"] = LBLAcctName.Text.ToString();
+            tblRow3["DBrID"] = DTXTBrID.Text;
+            tblRow3["BrID"] = TXTBrID.Text;
+            tblRow3["DPrdID"] = DLBLPrdID.Text;
+            tblRow3["PrdID"] = LBLPrdID.Text;
+            tblRow3["DAcctID"] = DTXTAcctID.Text;
+            tblRow3["AcctID"] = TXTAcctID.Text;
+            tblRow3["AcctName"] = LBLAcctName.Text;
             // The status list must have a selected item here, or SelectedItem is null.
-            tblRow3["AccStatus"] = CBOAccStatus.SelectedItem.Value.ToString();
-            tblRow3["OpeningDt"] = LBLOpeningDt.Text.ToString();
+            tblRow3["AccStatus"] = CBOAccStatus.SelectedItem.Value;
+            tblRow3["OpeningDt"] = LBLOpeningDt.Text;
             tblRow3["TennureMonths"] = TTNTennureMonths.NumericValue;
-            tblRow3["ExpiryDt"] = LBLExpiryDt.Text.ToString();
+            tblRow3["ExpiryDt"] = LBLExpiryDt.Text;
             // Remarks are stored encoded and decoded again in FnRetriveFromDs, so the dataset
             // never holds the raw text.
-            tblRow3["Remarks"] = objEncoder.Encode(MULRemarks.Text.ToString());
+            tblRow3["Remarks"] = objEncoder.Encode(MULRemarks.Text);
 
             if (dsFlds.Tables["TBLCONTROL"].Rows.Count <= 0)
             {
@@ -126,10 +126,10 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
                 dsFlds.Tables["TBLCONTROL"].Rows.Add(Row);
             }
             tblRow4 = dsFlds.Tables["TBLCONTROL"].Rows[0];
-            tblRow4["OprBrID"] = HDNOprBrID.Value.ToString();
-            tblRow4["PrevStatus"] = HDNPrevStatus.Value.ToString();
-            tblRow4["PrevExpDate"] = HDNPrevExpDate.Value.ToString();
-            tblRow4["BusnsDate"] = HDNBusnsDate.Value.ToString();
+            tblRow4["OprBrID"] = HDNOprBrID.Value;
+            tblRow4["PrevStatus"] = HDNPrevStatus.Value;
+            tblRow4["PrevExpDate"] = HDNPrevExpDate.Value;
+            tblRow4["BusnsDate"] = HDNBusnsDate.Value;
 
             if (dsFlds.Tables["TBLCONTROLDEF"].Rows.Count <= 0)
             {
@@ -137,9 +137,9 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
                 dsFlds.Tables["TBLCONTROLDEF"].Rows.Add(Row);
             }
             tblRow5 = dsFlds.Tables["TBLCONTROLDEF"].Rows[0];
-            tblRow5["HDU_PK_ID"] = HDN_HDU_PK_ID.Value.ToString();
-            tblRow5["URL"] = HDN_URL.Value.ToString();
-            tblRow5["DynTlBrChange"] = HdnDynTlBrChange.Value.ToString();
+            tblRow5["HDU_PK_ID"] = HDN_HDU_PK_ID.Value;
+            tblRow5["URL"] = HDN_URL.Value;
+            tblRow5["DynTlBrChange"] = HdnDynTlBrChange.Value;
 
             if (dsFlds.Tables["TBLOMTASK"].Rows.Count <= 0)
             {
@@ -671,7 +671,7 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 
             // Index 0 of the reply is the message returned to the caller, and index 1 is the XML
             // to reload. Both are read, so the reply must hold at least two elements.
-            string[] Message = (string[])(object)objOMan.FnCallFrmUIEvent(objXmlMsg.FuncSetXMLString(ColnEntVar, dsFlds, StrErrMsg), CtlName, EventName, blnAllowOverride);
+            string[] Message = objOMan.FnCallFrmUIEvent(objXmlMsg.FuncSetXMLString(ColnEntVar, dsFlds, StrErrMsg), CtlName, EventName, blnAllowOverride);
             objXmlMsg.FuncGetXMLString(Message[1], ref ColnEntVar, ref dsFlds, ref StrRtnErrMsg, StrDetXmlSchema);
            
             functionReturnValue = Message[0];

@@ -36,20 +36,20 @@ namespace WELNONO
 					dsFlds.Tables["LCK_tInstEnt"].Rows.Add(drowLCK_tInstEnt);
 				}
 				drowLCK_tInstEnt = dsFlds.Tables["LCK_tInstEnt"].Rows[0];
-				drowLCK_tInstEnt["DBrID"] = DTXTBrID.Text.ToString();
-				drowLCK_tInstEnt["BrID"] = TXTBrID.Text.ToString();
-				drowLCK_tInstEnt["DPrdID"] = DLBLPrdID.Text.ToString();
-				drowLCK_tInstEnt["PrdID"] = LBLPrdID.Text.ToString();
-				drowLCK_tInstEnt["DAcctID"] = DTXTAcctID.Text.ToString();
-				drowLCK_tInstEnt["AcctID"] = TXTAcctID.Text.ToString();
-				drowLCK_tInstEnt["AcctName"] = VLBAcctName.Text.ToString();
-				drowLCK_tInstEnt["AccStatus"] = VLBAccStatus.Text.ToString();
-				drowLCK_tInstEnt["OpeningDt"] = VLBOpeningDt.Text.ToString();
-				drowLCK_tInstEnt["TennureMonths"] = VLBTennureMonths.Text.ToString();
-				drowLCK_tInstEnt["ExpiryDt"] = VLBExpiryDt.Text.ToString();
+				drowLCK_tInstEnt["DBrID"] = DTXTBrID.Text;
+				drowLCK_tInstEnt["BrID"] = TXTBrID.Text;
+				drowLCK_tInstEnt["DPrdID"] = DLBLPrdID.Text;
+				drowLCK_tInstEnt["PrdID"] = LBLPrdID.Text;
+				drowLCK_tInstEnt["DAcctID"] = DTXTAcctID.Text;
+				drowLCK_tInstEnt["AcctID"] = TXTAcctID.Text;
+				drowLCK_tInstEnt["AcctName"] = VLBAcctName.Text;
+				drowLCK_tInstEnt["AccStatus"] = VLBAccStatus.Text;
+				drowLCK_tInstEnt["OpeningDt"] = VLBOpeningDt.Text;
+				drowLCK_tInstEnt["TennureMonths"] = VLBTennureMonths.Text;
+				drowLCK_tInstEnt["ExpiryDt"] = VLBExpiryDt.Text;
 				// Remarks are free text, so they are encoded before going into the XML.
 				// FnRetriveFromDs decodes them on the way back, and the two must stay paired.
-				drowLCK_tInstEnt["Remarks"] = objEncoder.Encode(MULRemarks.Text.ToString());
+				drowLCK_tInstEnt["Remarks"] = objEncoder.Encode(MULRemarks.Text);
 				drowLCK_tInstEnt = null;
 				if (!(dsFlds.Tables["TBLCONTROL"].Rows.Count > 0))
 				{
@@ -57,9 +57,9 @@ namespace WELNONO
 					dsFlds.Tables["TBLCONTROL"].Rows.Add(drowTBLCONTROL);
 				}
 				drowTBLCONTROL = dsFlds.Tables["TBLCONTROL"].Rows[0];
-				drowTBLCONTROL["OprBrID"] = HDNOprBrID.Value.ToString();
-				drowTBLCONTROL["PrevStatus"] = HDNPrevStatus.Value.ToString();
-				drowTBLCONTROL["PrevExpDate"] = HDNPrevExpDate.Value.ToString();
+				drowTBLCONTROL["OprBrID"] = HDNOprBrID.Value;
+				drowTBLCONTROL["PrevStatus"] = HDNPrevStatus.Value;
+				drowTBLCONTROL["PrevExpDate"] = HDNPrevExpDate.Value;
 				drowTBLCONTROL = null;
 				if (!(dsFlds.Tables["TBLCONTROLDEF"].Rows.Count > 0))
 				{
@@ -67,9 +67,9 @@ namespace WELNONO
 					dsFlds.Tables["TBLCONTROLDEF"].Rows.Add(drowTBLCONTROLDEF);
 				}
 				drowTBLCONTROLDEF = dsFlds.Tables["TBLCONTROLDEF"].Rows[0];
-				drowTBLCONTROLDEF["HDU_PK_ID"] = HDN_HDU_PK_ID.Value.ToString();
-				drowTBLCONTROLDEF["URL"] = HDN_URL.Value.ToString();
-				drowTBLCONTROLDEF["DynTlBrChange"] = HdnDynTlBrChange.Value.ToString();
+				drowTBLCONTROLDEF["HDU_PK_ID"] = HDN_HDU_PK_ID.Value;
+				drowTBLCONTROLDEF["URL"] = HDN_URL.Value;
+				drowTBLCONTROLDEF["DynTlBrChange"] = HdnDynTlBrChange.Value;
 				drowTBLCONTROLDEF = null;
 				if (!(dsFlds.Tables["TBLOMTASK"].Rows.Count > 0))
 				{
@@ -605,7 +605,7 @@ namespace WELNONO
 				FnAssignToDataset();
 				FnChangeColValues("evDateTime", Strings.Format(DateAndTime.Now.Date, Global_asax.DateFormat) + "  " + (DateAndTime.Now.TimeOfDay), false);
 				string[] strRtnString;
-				strRtnString = (string[])(objOMan.FnCallFrmUIEvent(objXmlMsg.FuncSetXMLString(ColnEntVar, dsFlds, StrErrMsg), CtlName, EventName, blnAllowOverride));
+				strRtnString = objOMan.FnCallFrmUIEvent(objXmlMsg.FuncSetXMLString(ColnEntVar, dsFlds, StrErrMsg), CtlName, EventName, blnAllowOverride);
 				objXmlMsg.FuncGetXMLString(strRtnString[1], ref ColnEntVar, ref dsFlds, ref StrRtnErrMsg, StrDetXmlSchema);
 				functionReturnValue = strRtnString[0];
 				FnExecuteTask();

@@ -36,18 +36,18 @@ namespace WELNONO
                 }
 
                 pHDS = dsFlds.Tables["LCK_tInstEnt"].Rows[0];
-                pHDS["DBrID"] = DTXTBrID.Text.ToString();
-                pHDS["BrID"] = TXTBrID.Text.ToString();
-                pHDS["DPrdID"] = DLBLPrdID.Text.ToString();
-                pHDS["PrdID"] = LBLPrdID.Text.ToString();
-                pHDS["DAcctID"] = DTXTAcctID.Text.ToString();
-                pHDS["AcctID"] = TXTAcctID.Text.ToString();
-                pHDS["AcctName"] = LBLAcctName.Text.ToString();
-                pHDS["OpeningDt"] = LBLOpeningDt.Text.ToString();
-                pHDS["ExpiryDt"] = LBLExpiryDt.Text.ToString();
-                pHDS["AccStatus"] = LBLAccStatus.Text.ToString();
-                pHDS["Password"] = LBLPassword.Text.ToString();
-                pHDS["Remarks"] = objEncoder.Encode(MULRemarks.Text.ToString());
+                pHDS["DBrID"] = DTXTBrID.Text;
+                pHDS["BrID"] = TXTBrID.Text;
+                pHDS["DPrdID"] = DLBLPrdID.Text;
+                pHDS["PrdID"] = LBLPrdID.Text;
+                pHDS["DAcctID"] = DTXTAcctID.Text;
+                pHDS["AcctID"] = TXTAcctID.Text;
+                pHDS["AcctName"] = LBLAcctName.Text;
+                pHDS["OpeningDt"] = LBLOpeningDt.Text;
+                pHDS["ExpiryDt"] = LBLExpiryDt.Text;
+                pHDS["AccStatus"] = LBLAccStatus.Text;
+                pHDS["Password"] = LBLPassword.Text;
+                pHDS["Remarks"] = objEncoder.Encode(MULRemarks.Text);
                 pHDS = null;
 
                 if (dsFlds.Tables["TBLCONTROL"].Rows.Count <= 0)
@@ -57,8 +57,8 @@ namespace WELNONO
                 }
 
                 pHDS = dsFlds.Tables["TBLCONTROL"].Rows[0];
-                pHDS["NewPassWord"] = TXTNewPassWord.Text.ToString();
-                pHDS["OprBrID"] = HDNOprBrID.Value.ToString();
+                pHDS["NewPassWord"] = TXTNewPassWord.Text;
+                pHDS["OprBrID"] = HDNOprBrID.Value;
                 pHDS = null;
 
                 if (dsFlds.Tables["TBLCONTROLDEF"].Rows.Count <= 0)
@@ -68,9 +68,9 @@ namespace WELNONO
                 }
 
                 pHDS = dsFlds.Tables["TBLCONTROLDEF"].Rows[0];
-                pHDS["HDU_PK_ID"] = HDN_HDU_PK_ID.Value.ToString();
-                pHDS["URL"] = HDN_URL.Value.ToString();
-                pHDS["DynTlBrChange"] = HdnDynTlBrChange.Value.ToString();
+                pHDS["HDU_PK_ID"] = HDN_HDU_PK_ID.Value;
+                pHDS["URL"] = HDN_URL.Value;
+                pHDS["DynTlBrChange"] = HdnDynTlBrChange.Value;
                 pHDS = null;
 
                 if (dsFlds.Tables["TBLOMTASK"].Rows.Count <= 0)
@@ -84,7 +84,6 @@ namespace WELNONO
 
             catch (Exception exp)
             {
-                ProjectData.SetProjectError(exp);
                 throw;
             }
             return null;
@@ -157,7 +156,6 @@ namespace WELNONO
 
             catch (Exception exp)
             {
-                ProjectData.SetProjectError(exp);
                 throw;
             }
             return null;
@@ -173,7 +171,6 @@ namespace WELNONO
 
             catch (Exception exp)
             {
-                ProjectData.SetProjectError(exp);
                 throw;
             }
             return null;
@@ -199,7 +196,6 @@ namespace WELNONO
 
             catch (Exception exp)
             {
-                ProjectData.SetProjectError(exp);
                 throw;
             }
             return null;
@@ -215,7 +211,6 @@ namespace WELNONO
 
             catch (Exception exp)
             {
-                ProjectData.SetProjectError(exp);
                 throw;
             }
             return null;
@@ -235,7 +230,6 @@ namespace WELNONO
 
             catch (Exception exp)
             {
-                ProjectData.SetProjectError(exp);
                 throw;
             }
             return null;
@@ -257,7 +251,6 @@ namespace WELNONO
 
             catch (Exception exp)
             {
-                ProjectData.SetProjectError(exp);
                 throw;
             }
             return null;
@@ -273,7 +266,6 @@ namespace WELNONO
 
             catch (Exception exp)
             {
-                ProjectData.SetProjectError(exp);
                 throw;
             }
             return null;
@@ -296,7 +288,6 @@ namespace WELNONO
 
             catch (Exception exp)
             {
-                ProjectData.SetProjectError(exp);
                 throw;
             }
             return null;
@@ -312,7 +303,6 @@ namespace WELNONO
 
             catch (Exception exp)
             {
-                ProjectData.SetProjectError(exp);
                 throw;
             }
             return null;
@@ -328,7 +318,6 @@ namespace WELNONO
 
             catch (Exception exp)
             {
-                ProjectData.SetProjectError(exp);
                 throw;
             }
             return null;
@@ -344,7 +333,6 @@ namespace WELNONO
 
             catch (Exception exp)
             {
-                ProjectData.SetProjectError(exp);
                 throw;
             }
             return null;
@@ -363,7 +351,6 @@ namespace WELNONO
 
             catch (Exception exp)
             {
-                ProjectData.SetProjectError(exp);
                 throw;
             }
             return null;
@@ -379,7 +366,6 @@ namespace WELNONO
 
             catch (Exception exp)
             {
-                ProjectData.SetProjectError(exp);
                 throw;
             }
             return null;
@@ -412,7 +398,6 @@ namespace WELNONO
 
             catch (Exception exp)
             {
-                ProjectData.SetProjectError(exp);
                 throw;
             }
             return null;
@@ -428,7 +413,6 @@ namespace WELNONO
 
             catch (Exception exp)
             {
-                ProjectData.SetProjectError(exp);
                 throw;
             }
             return null;
@@ -444,7 +428,6 @@ namespace WELNONO
 
             catch (Exception exp)
             {
-                ProjectData.SetProjectError(exp);
                 throw;
             }
             return null;
@@ -461,7 +444,6 @@ namespace WELNONO
 
             catch (Exception exp)
             {
-                ProjectData.SetProjectError(exp);
                 throw;
             }
 
@@ -531,7 +513,6 @@ namespace WELNONO
 
             catch (Exception exp)
             {
-                ProjectData.SetProjectError(exp);
                 throw;
             }
             return null;
@@ -571,7 +552,6 @@ namespace WELNONO
 
             catch (Exception exp)
             {
-                ProjectData.SetProjectError(exp);
                 throw;
             }
             return null;
@@ -592,7 +572,6 @@ namespace WELNONO
 
             catch (Exception exp)
             {
-                ProjectData.SetProjectError(exp);
                 throw;
             }
             return null;
@@ -615,7 +594,6 @@ namespace WELNONO
 
             catch (Exception exp)
             {
-                ProjectData.SetProjectError(exp);
                 throw;
             }
         }
@@ -637,7 +615,6 @@ namespace WELNONO
 
             catch (Exception exp)
             {
-                ProjectData.SetProjectError(exp);
                 throw;
             }
         }
@@ -650,7 +627,7 @@ namespace WELNONO
             {
                 FnAssignToDataset();
                 FnChangeColValues("evDateTime", Strings.Format(DateAndTime.Now.Date, Global_asax.DateFormat) + "  " + DateAndTime.Now.TimeOfDay.ToString(), false);
-                string[] RetArray = (string[])(object)(objOMan.FnCallFrmUIEvent(objXmlMsg.FuncSetXMLString(ColnEntVar, dsFlds, StrErrMsg), CtlName, EventName, blnAllowOverride));
+                string[] RetArray = objOMan.FnCallFrmUIEvent(objXmlMsg.FuncSetXMLString(ColnEntVar, dsFlds, StrErrMsg), CtlName, EventName, blnAllowOverride);
                 objXmlMsg.FuncGetXMLString(RetArray[1], ref ColnEntVar, ref dsFlds, ref StrRtnErrMsg, StrDetXmlSchema);
                 string FnJS = RetArray[0];
                 FnExecuteTask(false);
@@ -659,7 +636,6 @@ namespace WELNONO
 
             catch (Exception exp)
             {
-                ProjectData.SetProjectError(exp);
                 throw;
             }
         }
@@ -680,7 +656,6 @@ namespace WELNONO
 
             catch (Exception exp)
             {
-                ProjectData.SetProjectError(exp);
                 throw;
             }
         }
@@ -693,7 +668,7 @@ namespace WELNONO
             {
                 string FnJS = null;
                 string[] ArrSplit = Strings.Split(Value, "|", -1, CompareMethod.Binary);
-                int count = checked(ArrSplit.Length - 1);
+                int count = ArrSplit.Length - 1;
                 int index = 0;
 
                 while (index <= count)
@@ -708,14 +683,13 @@ namespace WELNONO
                         FnExeCuteServerTasks(ArrSplit[index]);
                     }
 
-                    index = checked(index + 1);
+                    index++;
                 }
 
                 return FnJS;
             }
             catch (Exception exp)
             {
-                ProjectData.SetProjectError(exp);
                 throw;
             }
         }
@@ -746,7 +720,6 @@ namespace WELNONO
 
             catch (Exception exp)
             {
-                ProjectData.SetProjectError(exp);
                 throw;
             }
             return null;
@@ -763,7 +736,6 @@ namespace WELNONO
 
             catch (Exception exp)
             {
-                ProjectData.SetProjectError(exp);
                 throw;
             }
         }

@@ -559,8 +559,8 @@ namespace WELNONO
 				FnChangeColValues("evDateTime", System.DateTime.Now.Date.ToString(Global_asax.DateFormat) + "  " + System.DateTime.Now.TimeOfDay.ToString(), false);				
 				string[] strMsg;
 				// The UI-event path sends the control and event names along with the data, and its
-				// result is cast to string[] with the same two-element layout as FnSetToDB.
-				strMsg = (string[])objOMan.FnCallFrmUIEvent(objXmlMsg.FuncSetXMLString(ColnEntVar,dsFlds,StrErrMsg), CtlName, EventName , blnAllowOverride);
+				// result has the same two-element layout as FnSetToDB.
+				strMsg = objOMan.FnCallFrmUIEvent(objXmlMsg.FuncSetXMLString(ColnEntVar,dsFlds,StrErrMsg), CtlName, EventName , blnAllowOverride);
 				objXmlMsg.FuncGetXMLString(strMsg[1],ref ColnEntVar,ref dsFlds,ref StrRtnErrMsg, StrDetXmlSchema );
 				FnExecuteTask();
 				return strMsg[0];//Return Func Status

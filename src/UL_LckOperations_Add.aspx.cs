@@ -69,34 +69,34 @@ namespace WELNONO
 			if (dsFlds.Tables["LCK_tOperations"].Rows.Count <= 0)
 				dsFlds.Tables["LCK_tOperations"].Rows.Add(dsFlds.Tables["LCK_tOperations"].NewRow());
 			DataRow row = dsFlds.Tables["LCK_tOperations"].Rows[0];
-			row["DBrID"] = DTXTBrID.Text.ToString();
-			row["BrID"] = TXTBrID.Text.ToString();
-			row["DPrdID"] = DLBLPrdID.Text.ToString();
-			row["PrdID"] = LBLPrdID.Text.ToString();
-			row["DAcctID"] = DTXTAcctID.Text.ToString();
-			row["AcctID"] = TXTAcctID.Text.ToString();
-			row["LckOprId"] = TXTLckOprId.Text.ToString();
-			row["BusnsDt"] = TTDBusnsDt.Text.ToString();
+			row["DBrID"] = DTXTBrID.Text;
+			row["BrID"] = TXTBrID.Text;
+			row["DPrdID"] = DLBLPrdID.Text;
+			row["PrdID"] = LBLPrdID.Text;
+			row["DAcctID"] = DTXTAcctID.Text;
+			row["AcctID"] = TXTAcctID.Text;
+			row["LckOprId"] = TXTLckOprId.Text;
+			row["BusnsDt"] = TTDBusnsDt.Text;
 			// Throws if nothing is selected in CBOOperation, because SelectedItem is then null.
-			row["Operation"] = CBOOperation.SelectedItem.Value.ToString();
-			row["InTime"] = TIMInTime.Text.ToString();
-			row["OutTime"] = TIMOutTime.Text.ToString();
+			row["Operation"] = CBOOperation.SelectedItem.Value;
+			row["InTime"] = TIMInTime.Text;
+			row["OutTime"] = TIMOutTime.Text;
 			// Remarks is stored encoded and decoded again on the way back, so both directions must
 			// use the same objEncoder.
-			row["Remarks"] = objEncoder.Encode(MULRemarks.Text.ToString());
+			row["Remarks"] = objEncoder.Encode(MULRemarks.Text);
 
 			if (dsFlds.Tables["TBLCONTROL"].Rows.Count <= 0)
 				dsFlds.Tables["TBLCONTROL"].Rows.Add(dsFlds.Tables["TBLCONTROL"].NewRow());
 			row = dsFlds.Tables["TBLCONTROL"].Rows[0];
-			row["OprBrID"] = HDNOprBrID.Value.ToString();
-			row["BusnsDate"] = HDNBusnsDate.Value.ToString();
+			row["OprBrID"] = HDNOprBrID.Value;
+			row["BusnsDate"] = HDNBusnsDate.Value;
 
 			if (dsFlds.Tables["TBLCONTROLDEF"].Rows.Count <= 0)
 				dsFlds.Tables["TBLCONTROLDEF"].Rows.Add(dsFlds.Tables["TBLCONTROLDEF"].NewRow());
 			row = dsFlds.Tables["TBLCONTROLDEF"].Rows[0];
-			row["HDU_PK_ID"] = HDN_HDU_PK_ID.Value.ToString();
-			row["URL"] = HDN_URL.Value.ToString();
-			row["DynTlBrChange"] = HdnDynTlBrChange.Value.ToString();
+			row["HDU_PK_ID"] = HDN_HDU_PK_ID.Value;
+			row["URL"] = HDN_URL.Value;
+			row["DynTlBrChange"] = HdnDynTlBrChange.Value;
 
 			if (dsFlds.Tables["TBLOMTASK"].Rows.Count <= 0)
 				dsFlds.Tables["TBLOMTASK"].Rows.Add(dsFlds.Tables["TBLOMTASK"].NewRow());

@@ -32,23 +32,23 @@ namespace WELNONO
                 }
                 DataRow dtrowLCK_tOperations_R1 = default(DataRow);
                 dtrowLCK_tOperations_R1 = dsFlds.Tables["LCK_tOperations"].Rows[0];
-                dtrowLCK_tOperations_R1["DBrID"] = DTXTBrID.Text.ToString();
-                dtrowLCK_tOperations_R1["BrID"] = TXTBrID.Text.ToString();
-                dtrowLCK_tOperations_R1["DPrdID"] = DLBLPrdID.Text.ToString();
-                dtrowLCK_tOperations_R1["PrdID"] = LBLPrdID.Text.ToString();
-                dtrowLCK_tOperations_R1["DAcctID"] = DTXTAcctID.Text.ToString();
-                dtrowLCK_tOperations_R1["AcctID"] = TXTAcctID.Text.ToString();
-                dtrowLCK_tOperations_R1["LckOprId"] = TXTLckOprId.Text.ToString();
+                dtrowLCK_tOperations_R1["DBrID"] = DTXTBrID.Text;
+                dtrowLCK_tOperations_R1["BrID"] = TXTBrID.Text;
+                dtrowLCK_tOperations_R1["DPrdID"] = DLBLPrdID.Text;
+                dtrowLCK_tOperations_R1["PrdID"] = LBLPrdID.Text;
+                dtrowLCK_tOperations_R1["DAcctID"] = DTXTAcctID.Text;
+                dtrowLCK_tOperations_R1["AcctID"] = TXTAcctID.Text;
+                dtrowLCK_tOperations_R1["LckOprId"] = TXTLckOprId.Text;
                 // Date and time values are passed through as the text typed on the page. Any
                 // format check happens outside this method.
-                dtrowLCK_tOperations_R1["BusnsDt"] = VLBBusnsDt.Text.ToString();
-                dtrowLCK_tOperations_R1["Operation"] = VLBOperation.Text.ToString();
-                dtrowLCK_tOperations_R1["InTime"] = VLBInTime.Text.ToString();
-                dtrowLCK_tOperations_R1["OutTime"] = VLBOutTime.Text.ToString();
+                dtrowLCK_tOperations_R1["BusnsDt"] = VLBBusnsDt.Text;
+                dtrowLCK_tOperations_R1["Operation"] = VLBOperation.Text;
+                dtrowLCK_tOperations_R1["InTime"] = VLBInTime.Text;
+                dtrowLCK_tOperations_R1["OutTime"] = VLBOutTime.Text;
                 // Remarks are encoded before being stored and decoded in FnRetriveFromDs. Both
                 // sides must use the same objEncoder, or the text will be corrupted when it goes
                 // back to the page.
-                dtrowLCK_tOperations_R1["Remarks"] = objEncoder.Encode(MULRemarks.Text.ToString());
+                dtrowLCK_tOperations_R1["Remarks"] = objEncoder.Encode(MULRemarks.Text);
                 // Clearing the local variable only drops the reference. The values already written
                 // stay in the table.
                 dtrowLCK_tOperations_R1 = null;
@@ -62,8 +62,8 @@ namespace WELNONO
                 // These hidden fields carry the operating branch and business date back to the
                 // business layer on each request. They are stored in TBLCONTROL rather than in the
                 // locker operation row.
-                dtrowLCK_tOperations_R3["OprBrID"] = HDNOprBrID.Value.ToString();
-                dtrowLCK_tOperations_R3["BusnsDate"] = HDNBusnsDate.Value.ToString();
+                dtrowLCK_tOperations_R3["OprBrID"] = HDNOprBrID.Value;
+                dtrowLCK_tOperations_R3["BusnsDate"] = HDNBusnsDate.Value;
                 dtrowLCK_tOperations_R3 = null;
                 if (dsFlds.Tables["TBLCONTROLDEF"].Rows.Count <= 0)
                 {
@@ -74,9 +74,9 @@ namespace WELNONO
                 dtrowLCK_tOperations_R2 = dsFlds.Tables["TBLCONTROLDEF"].Rows[0];
                 // Screen definition values are sent on every call in TBLCONTROLDEF, so they must
                 // be restored into the hidden fields by FnRetriveFromDs to survive the round trip.
-                dtrowLCK_tOperations_R2["HDU_PK_ID"] = HDN_HDU_PK_ID.Value.ToString();
-                dtrowLCK_tOperations_R2["URL"] = HDN_URL.Value.ToString();
-                dtrowLCK_tOperations_R2["DynTlBrChange"] = HdnDynTlBrChange.Value.ToString();
+                dtrowLCK_tOperations_R2["HDU_PK_ID"] = HDN_HDU_PK_ID.Value;
+                dtrowLCK_tOperations_R2["URL"] = HDN_URL.Value;
+                dtrowLCK_tOperations_R2["DynTlBrChange"] = HdnDynTlBrChange.Value;
                 dtrowLCK_tOperations_R2 = null;
                 // The task row is created first so that ProcClearOMTaskDS always has a row to
                 // clear.
@@ -706,9 +706,9 @@ namespace WELNONO
             {
                 FnAssignToDataset();
                 FnChangeColValues("evDateTime", Strings.Format(DateAndTime.Now.Date, Global_asax.DateFormat) + "  " + DateAndTime.Now.TimeOfDay.ToString(), false);
-                // FnCallFrmUIEvent is cast to string[], so it must return that type. The layout is
-                // the same as FnSetToDB: element 0 is the result, element 1 is the reply XML.
-                string[] L_arrString = (string[])objOMan.FnCallFrmUIEvent(objXmlMsg.FuncSetXMLString(ColnEntVar, dsFlds, StrErrMsg), CtlName, EventName, blnAllowOverride);
+                // FnCallFrmUIEvent returns the same layout as FnSetToDB: element 0 is the result,
+                // element 1 is the reply XML.
+                string[] L_arrString = objOMan.FnCallFrmUIEvent(objXmlMsg.FuncSetXMLString(ColnEntVar, dsFlds, StrErrMsg), CtlName, EventName, blnAllowOverride);
                 objXmlMsg.FuncGetXMLString(L_arrString[1], ref ColnEntVar, ref dsFlds, ref StrRtnErrMsg, StrDetXmlSchema);
                 var L_resultString = L_arrString[0];
                 FnExecuteTask(false);

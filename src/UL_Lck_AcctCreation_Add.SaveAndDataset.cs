@@ -67,7 +67,7 @@ namespace WELNONO
 				// converted to a string.
 				string[] ArrRetVal = objOMan.FnFetchFrmDB(objXmlMsg.FuncSetXMLString(ColnEntVar, dsFlds, StrErrMsg), blnAllowOverride);
 				objXmlMsg.FuncGetXMLString(ArrRetVal[1], ref ColnEntVar, ref dsFlds, ref StrRtnErrMsg, StrDetXmlSchema);
-				PrmRetValues = Conversions.ToString(ArrRetVal[0]);
+				PrmRetValues = ArrRetVal[0];
 				FnExecuteTask(false);
 			}
 			catch (Exception ex)
@@ -93,7 +93,7 @@ namespace WELNONO
 				// has to be in ColnEntVar or dsFlds before this call.
 				string[] ArrRetVal = objOMan.FnFetchFrmDB(objXmlMsg.FuncSetXMLString(ColnEntVar, dsFlds, StrErrMsg), blnAllowOverride);
 				objXmlMsg.FuncGetXMLString(ArrRetVal[1], ref ColnEntVar, ref dsFlds, ref StrRtnErrMsg, StrDetXmlSchema);
-				PrmUnAuthValues = Conversions.ToString(ArrRetVal[0]);
+				PrmUnAuthValues = ArrRetVal[0];
 				FnExecuteTask(false);
 			}
 			catch (Exception ex)
@@ -119,7 +119,7 @@ namespace WELNONO
 				// be in ColnEntVar or dsFlds before this call.
 				string[] ArrRetVal = objOMan.FnFetchFrmDB(objXmlMsg.FuncSetXMLString(ColnEntVar, dsFlds, StrErrMsg), blnAllowOverride);
 				objXmlMsg.FuncGetXMLString(ArrRetVal[1], ref ColnEntVar, ref dsFlds, ref StrRtnErrMsg, StrDetXmlSchema);
-				PrmHistoryValues = Conversions.ToString(ArrRetVal[0]);
+				PrmHistoryValues = ArrRetVal[0];
 				FnExecuteTask(false);
 			}
 			catch (Exception ex)
@@ -145,7 +145,7 @@ namespace WELNONO
 				// in ColnEntVar or dsFlds before this call.
 				string[] ArrRetVal = objOMan.FnFetchFrmDB(objXmlMsg.FuncSetXMLString(ColnEntVar, dsFlds, StrErrMsg), blnAllowOverride);
 				objXmlMsg.FuncGetXMLString(ArrRetVal[1], ref ColnEntVar, ref dsFlds, ref StrRtnErrMsg, StrDetXmlSchema);
-				PrmDraftValues = Conversions.ToString(ArrRetVal[0]);
+				PrmDraftValues = ArrRetVal[0];
 				FnExecuteTask(false);
 			}
 			catch (Exception ex)
@@ -171,7 +171,7 @@ namespace WELNONO
 				// key fields must be filled on the page.
 				string[] ArrRetVal = objOMan.FnDeleteFrmDB(objXmlMsg.FuncSetXMLString(ColnEntVar, dsFlds, StrErrMsg), blnAllowOverride);
 				objXmlMsg.FuncGetXMLString(ArrRetVal[1], ref ColnEntVar, ref dsFlds, ref StrRtnErrMsg, StrDetXmlSchema);
-				PrmDelValues = Conversions.ToString(ArrRetVal[0]);
+				PrmDelValues = ArrRetVal[0];
 				FnExecuteTask(false);
 			}
 			catch (Exception ex)
@@ -194,18 +194,18 @@ namespace WELNONO
 			{
 				// The session prefix is the second part of HdnPageQryStrVal as returned by
 				// FnRetPageHdnVal, which keeps keys from different page instances apart.
-				string strSessPrfx = FnRetPageHdnVal(HdnPageQryStrVal.Value.ToString(), 2);
+				string strSessPrfx = FnRetPageHdnVal(HdnPageQryStrVal.Value, 2);
 				// The first write replaces any earlier value, so the later appends never stack on
 				// a key left in session by a previous call.
 				Session[strSessPrfx + "CALLED"] = strSessPrfx + StrSeperator;
 				Session[strSessPrfx + "CALLED"] = Conversions.ToString(Session[strSessPrfx + "CALLED"]) + "E" + StrSeperator;
 				Session[strSessPrfx + "CALLED"] = Conversions.ToString(Session[strSessPrfx + "CALLED"]) + Conversions.ToString(Session[strSessPrfx + "PrntTlBarAXN"]) + StrSeperator;
-				Session[strSessPrfx + "CALLED"] = Conversions.ToString(Session[strSessPrfx + "CALLED"]) + TXTBrID.Text.ToString() + StrSeperator;
-				Session[strSessPrfx + "CALLED"] = Conversions.ToString(Session[strSessPrfx + "CALLED"]) + LBLPrdID.Text.ToString() + StrSeperator;
+				Session[strSessPrfx + "CALLED"] = Conversions.ToString(Session[strSessPrfx + "CALLED"]) + TXTBrID.Text + StrSeperator;
+				Session[strSessPrfx + "CALLED"] = Conversions.ToString(Session[strSessPrfx + "CALLED"]) + LBLPrdID.Text + StrSeperator;
 				// The value is built as prefix, "E", parent toolbar action, branch, product and
 				// account id, each followed by StrSeperator except the last, so any reader
 				// splitting on StrSeperator expects exactly six parts in this order.
-				Session[strSessPrfx + "CALLED"] = Conversions.ToString(Session[strSessPrfx + "CALLED"]) + TXTAcctID.Text.ToString();
+				Session[strSessPrfx + "CALLED"] = Conversions.ToString(Session[strSessPrfx + "CALLED"]) + TXTAcctID.Text;
 			}
 			catch (Exception ex)
 			{
@@ -332,28 +332,28 @@ namespace WELNONO
 					dsFlds.Tables["LCK_tInstEnt"].Rows.Add(drNew1);
 				}
 				DataRow drC = dsFlds.Tables["LCK_tInstEnt"].Rows[0];
-				drC["DBrID"] = DTXTBrID.Text.ToString();
-				drC["BrID"] = TXTBrID.Text.ToString();
-				drC["DPrdID"] = DLBLPrdID.Text.ToString();
-				drC["PrdID"] = LBLPrdID.Text.ToString();
-				drC["DAcctID"] = DTXTAcctID.Text.ToString();
-				drC["AcctID"] = TXTAcctID.Text.ToString();
-				drC["DCusID"] = DTXTCusID.Text.ToString();
-				drC["CusID"] = TXTCusID.Text.ToString();
-				drC["AcctName"] = LBLAcctName.Text.ToString();
+				drC["DBrID"] = DTXTBrID.Text;
+				drC["BrID"] = TXTBrID.Text;
+				drC["DPrdID"] = DLBLPrdID.Text;
+				drC["PrdID"] = LBLPrdID.Text;
+				drC["DAcctID"] = DTXTAcctID.Text;
+				drC["AcctID"] = TXTAcctID.Text;
+				drC["DCusID"] = DTXTCusID.Text;
+				drC["CusID"] = TXTCusID.Text;
+				drC["AcctName"] = LBLAcctName.Text;
 				drC["AcctLevelAdd"] = FnRtnBlnValue(CHKAcctLevelAdd);
-				drC["AcctType"] = CBOAcctType.SelectedItem.Value.ToString();
-				drC["OpeningDt"] = TTDOpeningDt.Text.ToString();
+				drC["AcctType"] = CBOAcctType.SelectedItem.Value;
+				drC["OpeningDt"] = TTDOpeningDt.Text;
 				// TennureMonths is the only typed column, declared as Double in FnInitDataset, so
 				// the numeric value goes in here rather than the text.
 				drC["TennureMonths"] = TTNTennureMonths.NumericValue;
-				drC["ExpiryDt"] = LBLExpiryDt.Text.ToString();
-				drC["Size"] = TXTSize.Text.ToString();
-				drC["SafeID"] = HDNSafeID.Value.ToString();
-				drC["CyID"] = CBOCyID.SelectedItem.Value.ToString();
+				drC["ExpiryDt"] = LBLExpiryDt.Text;
+				drC["Size"] = TXTSize.Text;
+				drC["SafeID"] = HDNSafeID.Value;
+				drC["CyID"] = CBOCyID.SelectedItem.Value;
 				// Remarks go into the dataset encoded, and FnRetriveFromDs decodes them with the
 				// same objEncoder, so the two must change together.
-				drC["Remarks"] = objEncoder.Encode(MULRemarks.Text.ToString());
+				drC["Remarks"] = objEncoder.Encode(MULRemarks.Text);
 				drC = null;
 
 				//"TBLCONTROL" 
@@ -363,15 +363,15 @@ namespace WELNONO
 					dsFlds.Tables["TBLCONTROL"].Rows.Add(drNew1);
 				}
 				DataRow drN = dsFlds.Tables["TBLCONTROL"].Rows[0];
-				drN["ScrMVal"] = HDNScrMVal.Value.ToString();
-				drN["MnuID"] = HDNMnuID.Value.ToString();
-				drN["BusnsDate"] = HDNBusnsDate.Value.ToString();
-				drN["OprBrID"] = HDNOprBrID.Value.ToString();
-				drN["DCusBrID"] = DTXTCusBrID.Text.ToString();
-				drN["CusBrID"] = TXTCusBrID.Text.ToString();
-				drN["AddressHdn"] = HDNAddressHdn.Value.ToString();
-				drN["AddressRdOnly"] = HDNAddressRdOnly.Value.ToString();
-				drN["AcctCharge"] = HDNAcctCharge.Value.ToString();
+				drN["ScrMVal"] = HDNScrMVal.Value;
+				drN["MnuID"] = HDNMnuID.Value;
+				drN["BusnsDate"] = HDNBusnsDate.Value;
+				drN["OprBrID"] = HDNOprBrID.Value;
+				drN["DCusBrID"] = DTXTCusBrID.Text;
+				drN["CusBrID"] = TXTCusBrID.Text;
+				drN["AddressHdn"] = HDNAddressHdn.Value;
+				drN["AddressRdOnly"] = HDNAddressRdOnly.Value;
+				drN["AcctCharge"] = HDNAcctCharge.Value;
 				drN = null;
 
 				//"CUS_tCusMst" 
@@ -381,7 +381,7 @@ namespace WELNONO
 					dsFlds.Tables["CUS_tCusMst"].Rows.Add(drNew1);
 				}
 				DataRow drN1 = dsFlds.Tables["CUS_tCusMst"].Rows[0];
-				drN1["DOB"] = LBLDOB.Text.ToString();
+				drN1["DOB"] = LBLDOB.Text;
 				drN1 = null;
 
 				//"SAM_tAddDetl" 
@@ -393,7 +393,7 @@ namespace WELNONO
 				DataRow drN2 = dsFlds.Tables["SAM_tAddDetl"].Rows[0];
 				// The same hidden address value also feeds TBLCONTROL.AddressHdn above, so both
 				// tables carry one copy of it.
-				drN2["ADDRESS"] = HDNAddressHdn.Value.ToString();
+				drN2["ADDRESS"] = HDNAddressHdn.Value;
 				drN2 = null;
 
 				//"LON_tAcctCharges" 
@@ -413,10 +413,10 @@ namespace WELNONO
 					dsFlds.Tables["TBLCONTROLDEF"].Rows.Add(drNew1);
 				}
 				DataRow drN4 = dsFlds.Tables["TBLCONTROLDEF"].Rows[0];
-				drN4["HDU_PK_ID"] = HDN_HDU_PK_ID.Value.ToString();
-				drN4["URL"] = HDN_URL.Value.ToString();
-				drN4["DynTlBrChange"] = HdnDynTlBrChange.Value.ToString();
-				drN4["DisableAll"] = HDNDisableAll.Value.ToString();
+				drN4["HDU_PK_ID"] = HDN_HDU_PK_ID.Value;
+				drN4["URL"] = HDN_URL.Value;
+				drN4["DynTlBrChange"] = HdnDynTlBrChange.Value;
+				drN4["DisableAll"] = HDNDisableAll.Value;
 				drN4 = null;
 
 				//"TBLOMTASK" 

@@ -339,26 +339,26 @@ public partial class UL_Lck_AcctCreation_Add : System.Web.UI.Page
                 this.dsFlds.Tables["LCK_tInstEnt"].Rows.Add(r);
             }
             r = dsFlds.Tables["LCK_tInstEnt"].Rows[0];
-            r["DBrID"] = Convert.ToString("");
-            r["BrID"] = Convert.ToString("");
-            r["DPrdID"] = Convert.ToString("");
-            r["PrdID"] = Convert.ToString("");
-            r["DAcctID"] = Convert.ToString("");
-            r["AcctID"] = Convert.ToString("");
-            r["DCusID"] = Convert.ToString("");
-            r["CusID"] = Convert.ToString("");
-            r["AcctName"] = Convert.ToString("");
-            r["AcctLevelAdd"] = Convert.ToString("");
-            r["AcctType"] = Convert.ToString("");
-            r["OpeningDt"] = Convert.ToString("");
+            r["DBrID"] = "";
+            r["BrID"] = "";
+            r["DPrdID"] = "";
+            r["PrdID"] = "";
+            r["DAcctID"] = "";
+            r["AcctID"] = "";
+            r["DCusID"] = "";
+            r["CusID"] = "";
+            r["AcctName"] = "";
+            r["AcctLevelAdd"] = "";
+            r["AcctType"] = "";
+            r["OpeningDt"] = "";
             // TennureMonths is reset to the number 0, while every other column here is reset to an
             // empty string.
             r["TennureMonths"] = 0;
-            r["ExpiryDt"] = Convert.ToString("");
-            r["Size"] = Convert.ToString("");
-            r["SafeID"] = Convert.ToString("");
-            r["CyID"] = Convert.ToString("");
-            r["Remarks"] = Convert.ToString("");
+            r["ExpiryDt"] = "";
+            r["Size"] = "";
+            r["SafeID"] = "";
+            r["CyID"] = "";
+            r["Remarks"] = "";
             r = null;
 
             if ((this.dsFlds.Tables["TBLCONTROL"].Rows.Count <= 0))
@@ -367,15 +367,15 @@ public partial class UL_Lck_AcctCreation_Add : System.Web.UI.Page
                 this.dsFlds.Tables["TBLCONTROL"].Rows.Add(r);
             }
             r = dsFlds.Tables["TBLCONTROL"].Rows[0];
-            r["ScrMVal"] = Convert.ToString("");
-            r["MnuID"] = Convert.ToString("");
-            r["BusnsDate"] = Convert.ToString("");
-            r["OprBrID"] = Convert.ToString("");
-            r["DCusBrID"] = Convert.ToString("");
-            r["CusBrID"] = Convert.ToString("");
-            r["AddressHdn"] = Convert.ToString("");
-            r["AddressRdOnly"] = Convert.ToString("");
-            r["AcctCharge"] = Convert.ToString("");
+            r["ScrMVal"] = "";
+            r["MnuID"] = "";
+            r["BusnsDate"] = "";
+            r["OprBrID"] = "";
+            r["DCusBrID"] = "";
+            r["CusBrID"] = "";
+            r["AddressHdn"] = "";
+            r["AddressRdOnly"] = "";
+            r["AcctCharge"] = "";
             r = null;
 
             if ((this.dsFlds.Tables["CUS_tCusMst"].Rows.Count <= 0))
@@ -384,7 +384,7 @@ public partial class UL_Lck_AcctCreation_Add : System.Web.UI.Page
                 this.dsFlds.Tables["CUS_tCusMst"].Rows.Add(r);
             }
             r = dsFlds.Tables["CUS_tCusMst"].Rows[0];
-            r["DOB"] = Convert.ToString("");
+            r["DOB"] = "";
             r = null;
 
             if ((this.dsFlds.Tables["SAM_tAddDetl"].Rows.Count <= 0))
@@ -393,7 +393,7 @@ public partial class UL_Lck_AcctCreation_Add : System.Web.UI.Page
                 this.dsFlds.Tables["SAM_tAddDetl"].Rows.Add(r);
             }
             r = dsFlds.Tables["SAM_tAddDetl"].Rows[0];
-            r["ADDRESS"] = Convert.ToString("");
+            r["ADDRESS"] = "";
             r = null;
 
             if ((this.dsFlds.Tables["LON_tAcctCharges"].Rows.Count <= 0))
@@ -402,7 +402,7 @@ public partial class UL_Lck_AcctCreation_Add : System.Web.UI.Page
                 this.dsFlds.Tables["LON_tAcctCharges"].Rows.Add(r);
             }
             r = dsFlds.Tables["LON_tAcctCharges"].Rows[0];
-            r["ChargeId"] = Convert.ToString("");
+            r["ChargeId"] = "";
             r = null;
 
             //    added new for HDU Page
@@ -412,10 +412,10 @@ public partial class UL_Lck_AcctCreation_Add : System.Web.UI.Page
                 this.dsFlds.Tables["TBLCONTROLDEF"].Rows.Add(r);
             }
             r = dsFlds.Tables["TBLCONTROLDEF"].Rows[0];
-            r["HDU_PK_ID"] = Convert.ToString("");
-            r["URL"] = Convert.ToString("");
-            r["DynTlBrChange"] = Convert.ToString("");
-            r["DisableAll"] = Convert.ToString("");
+            r["HDU_PK_ID"] = "";
+            r["URL"] = "";
+            r["DynTlBrChange"] = "";
+            r["DisableAll"] = "";
             r = null;
 
 
@@ -513,8 +513,8 @@ public partial class UL_Lck_AcctCreation_Add : System.Web.UI.Page
         FnChangeColValues("evDateTime", Strings.Format(DateAndTime.Now.Date, Global_asax.DateFormat) + @"  " + DateAndTime.Now.TimeOfDay, false);
         // MMVal[0] is the value returned to the caller. MMVal[1] is XML that is loaded back into
         // ColnEntVar and dsFlds.
-        MMVal = objOMan.FnSetToDB(objXmlMsg.FuncSetXMLString(ColnEntVar, dsFlds, StrErrMsg).ToString(), Convert.ToString(blnAllowOverride));
-        objXmlMsg.FuncGetXMLString(Convert.ToString(MMVal[1]), ref ColnEntVar, ref dsFlds, ref StrRtnErrMsg, StrDetXmlSchema);
+        MMVal = objOMan.FnSetToDB(objXmlMsg.FuncSetXMLString(ColnEntVar, dsFlds, StrErrMsg), Convert.ToString(blnAllowOverride));
+        objXmlMsg.FuncGetXMLString(MMVal[1], ref ColnEntVar, ref dsFlds, ref StrRtnErrMsg, StrDetXmlSchema);
         // This runs after the reload, so it reads evTaskName from the data the business layer
         // returned.
         FnExecuteTask();
@@ -528,8 +528,8 @@ public partial class UL_Lck_AcctCreation_Add : System.Web.UI.Page
         // This follows the same steps as FnExecuteValues.
         FnAssignToDataset();
         FnChangeColValues("evDateTime", Strings.Format(DateAndTime.Now.Date, Global_asax.DateFormat) + @"  " + DateAndTime.Now.TimeOfDay, false);
-        MMVal = objOMan.FnSetToDB(objXmlMsg.FuncSetXMLString(ColnEntVar, dsFlds, StrErrMsg).ToString(), Convert.ToString(blnAllowOverride));
-        objXmlMsg.FuncGetXMLString(Convert.ToString(MMVal[1]), ref ColnEntVar, ref dsFlds, ref StrRtnErrMsg, StrDetXmlSchema);
+        MMVal = objOMan.FnSetToDB(objXmlMsg.FuncSetXMLString(ColnEntVar, dsFlds, StrErrMsg), Convert.ToString(blnAllowOverride));
+        objXmlMsg.FuncGetXMLString(MMVal[1], ref ColnEntVar, ref dsFlds, ref StrRtnErrMsg, StrDetXmlSchema);
         FnExecuteTask();
         return MMVal[0];
     }
@@ -540,9 +540,8 @@ public partial class UL_Lck_AcctCreation_Add : System.Web.UI.Page
         string[] MMVal;
         FnAssignToDataset();
         FnChangeColValues("evDateTime", Strings.Format(DateAndTime.Now.Date, Global_asax.DateFormat) + @"  " + DateAndTime.Now.TimeOfDay, false);
-        // The result is cast to string[], so any other return type throws InvalidCastException.
-        MMVal = (string[])objOMan.FnCallFrmUIEvent(objXmlMsg.FuncSetXMLString(ColnEntVar, dsFlds, StrErrMsg).ToString(), CtlName, EventName, blnAllowOverride);
-        objXmlMsg.FuncGetXMLString(Convert.ToString(MMVal[1]), ref ColnEntVar, ref dsFlds, ref StrRtnErrMsg, StrDetXmlSchema);
+        MMVal = objOMan.FnCallFrmUIEvent(objXmlMsg.FuncSetXMLString(ColnEntVar, dsFlds, StrErrMsg), CtlName, EventName, blnAllowOverride);
+        objXmlMsg.FuncGetXMLString(MMVal[1], ref ColnEntVar, ref dsFlds, ref StrRtnErrMsg, StrDetXmlSchema);
         FnExecuteTask();
         return MMVal[0];
     }
@@ -554,8 +553,8 @@ public partial class UL_Lck_AcctCreation_Add : System.Web.UI.Page
         // Unlike the other calls, page init sends dsFlds without first copying the control values
         // into it.
         FnChangeColValues("evDateTime", Strings.Format(DateAndTime.Now.Date, Global_asax.DateFormat) + @"  " + DateAndTime.Now.TimeOfDay, false);
-        MMVal = objOMan.FnInitPage(objXmlMsg.FuncSetXMLString(ColnEntVar, dsFlds, StrErrMsg).ToString(), blnAllowOverride);
-        objXmlMsg.FuncGetXMLString(Convert.ToString(MMVal[1]), ref ColnEntVar, ref dsFlds, ref StrRtnErrMsg, StrDetXmlSchema);
+        MMVal = objOMan.FnInitPage(objXmlMsg.FuncSetXMLString(ColnEntVar, dsFlds, StrErrMsg), blnAllowOverride);
+        objXmlMsg.FuncGetXMLString(MMVal[1], ref ColnEntVar, ref dsFlds, ref StrRtnErrMsg, StrDetXmlSchema);
         FnExecuteTask();
         return MMVal[0];
     }
