@@ -21,7 +21,7 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 	/// </summary>
 	public object FnInitDataset()
 	{
-		DataColumnCollection DtTbl = default(DataColumnCollection);
+		DataColumnCollection DtCols = default(DataColumnCollection);
 		DataRow Row = default(DataRow);
 		try
 		{
@@ -31,50 +31,50 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
             dsFlds.Tables.Add("LCK_tInstEnt");
             Row = dsFlds.Tables["LCK_tInstEnt"].NewRow();
             dsFlds.Tables["LCK_tInstEnt"].Rows.Add(Row);
-            DtTbl = dsFlds.Tables["LCK_tInstEnt"].Columns;
-            DtTbl.Add("DBrID", Type.GetType("System.String"));
-            DtTbl.Add("BrID", Type.GetType("System.String"));
-            DtTbl.Add("DPrdID", Type.GetType("System.String"));
-            DtTbl.Add("PrdID", Type.GetType("System.String"));
-            DtTbl.Add("DAcctID", Type.GetType("System.String"));
-            DtTbl.Add("AcctID", Type.GetType("System.String"));
-            DtTbl.Add("AcctName", Type.GetType("System.String"));
-            DtTbl.Add("AccStatus", Type.GetType("System.String"));
-            DtTbl.Add("OpeningDt", Type.GetType("System.String"));
+            DtCols = dsFlds.Tables["LCK_tInstEnt"].Columns;
+            DtCols.Add("DBrID", Type.GetType("System.String"));
+            DtCols.Add("BrID", Type.GetType("System.String"));
+            DtCols.Add("DPrdID", Type.GetType("System.String"));
+            DtCols.Add("PrdID", Type.GetType("System.String"));
+            DtCols.Add("DAcctID", Type.GetType("System.String"));
+            DtCols.Add("AcctID", Type.GetType("System.String"));
+            DtCols.Add("AcctName", Type.GetType("System.String"));
+            DtCols.Add("AccStatus", Type.GetType("System.String"));
+            DtCols.Add("OpeningDt", Type.GetType("System.String"));
             // Tenure is the only numeric column. It is cleared to 0 rather than "" and goes
             // through FnChkDBNull as "Double".
-            DtTbl.Add("TennureMonths", Type.GetType("System.Double"));
-            DtTbl.Add("ExpiryDt", Type.GetType("System.String"));
-            DtTbl.Add("Remarks", Type.GetType("System.String"));
+            DtCols.Add("TennureMonths", Type.GetType("System.Double"));
+            DtCols.Add("ExpiryDt", Type.GetType("System.String"));
+            DtCols.Add("Remarks", Type.GetType("System.String"));
 
             dsFlds.Tables.Add("TBLCONTROL");
             Row = dsFlds.Tables["TBLCONTROL"].NewRow();
             dsFlds.Tables["TBLCONTROL"].Rows.Add(Row);
-            DtTbl = dsFlds.Tables["TBLCONTROL"].Columns;
-            DtTbl.Add("OprBrID", Type.GetType("System.String"));
-            DtTbl.Add("PrevStatus", Type.GetType("System.String"));
-            DtTbl.Add("PrevExpDate", Type.GetType("System.String"));
-            DtTbl.Add("BusnsDate", Type.GetType("System.String"));
+            DtCols = dsFlds.Tables["TBLCONTROL"].Columns;
+            DtCols.Add("OprBrID", Type.GetType("System.String"));
+            DtCols.Add("PrevStatus", Type.GetType("System.String"));
+            DtCols.Add("PrevExpDate", Type.GetType("System.String"));
+            DtCols.Add("BusnsDate", Type.GetType("System.String"));
 
             dsFlds.Tables.Add("TBLCONTROLDEF");
             Row = dsFlds.Tables["TBLCONTROLDEF"].NewRow();
             dsFlds.Tables["TBLCONTROLDEF"].Rows.Add(Row);
-            DtTbl = dsFlds.Tables["TBLCONTROLDEF"].Columns;
-            DtTbl.Add("HDU_PK_ID", Type.GetType("System.String"));
-            DtTbl.Add("URL", Type.GetType("System.String"));
-            DtTbl.Add("DynTlBrChange", Type.GetType("System.String"));
+            DtCols = dsFlds.Tables["TBLCONTROLDEF"].Columns;
+            DtCols.Add("HDU_PK_ID", Type.GetType("System.String"));
+            DtCols.Add("URL", Type.GetType("System.String"));
+            DtCols.Add("DynTlBrChange", Type.GetType("System.String"));
 
             dsFlds.Tables.Add("TBLOMTASK");
             Row = dsFlds.Tables["TBLOMTASK"].NewRow();
             dsFlds.Tables["TBLOMTASK"].Rows.Add(Row);
-            DtTbl = dsFlds.Tables["TBLOMTASK"].Columns;
-            DtTbl.Add("CTLID", Type.GetType("System.String"));
-            DtTbl.Add("ENABLE", Type.GetType("System.String"));
-            DtTbl.Add("VISIBLE", Type.GetType("System.String"));
-            DtTbl.Add("READONLY", Type.GetType("System.String"));
-            DtTbl.Add("ROWHIDE", Type.GetType("System.String"));
-            DtTbl.Add("CLEARCTL", Type.GetType("System.String"));
-            DtTbl.Add("FOCUSTOCTRL", Type.GetType("System.String"));
+            DtCols = dsFlds.Tables["TBLOMTASK"].Columns;
+            DtCols.Add("CTLID", Type.GetType("System.String"));
+            DtCols.Add("ENABLE", Type.GetType("System.String"));
+            DtCols.Add("VISIBLE", Type.GetType("System.String"));
+            DtCols.Add("READONLY", Type.GetType("System.String"));
+            DtCols.Add("ROWHIDE", Type.GetType("System.String"));
+            DtCols.Add("CLEARCTL", Type.GetType("System.String"));
+            DtCols.Add("FOCUSTOCTRL", Type.GetType("System.String"));
 
 		}
 		catch (Exception err)
@@ -720,17 +720,17 @@ public partial class UL_LCKRenwCls_Add:System.Web.UI.Page
 		try
 		{
 			int i = 0;
-			string[] Str1 = null;
-			Str1 = Strings.Split(Value, "|");
-			for (i = 0; i <= Str1.Length - 1; i++)
+			string[] ArrTasks = null;
+			ArrTasks = Strings.Split(Value, "|");
+			for (i = 0; i <= ArrTasks.Length - 1; i++)
 			{
 				if (FnName != "")
 				{
-					functionReturnValue = functionReturnValue + FnName + "('" + Str1[i] + "');";
+					functionReturnValue = functionReturnValue + FnName + "('" + ArrTasks[i] + "');";
 				}
 				else
 				{
-					FnExeCuteServerTasks(Str1[i]);
+					FnExeCuteServerTasks(ArrTasks[i]);
 				}
 			}
 			return functionReturnValue;

@@ -587,9 +587,9 @@ namespace WELNONO
                 FnChangeColValues("evDateTime", Strings.Format(DateAndTime.Now.Date, Global_asax.DateFormat) + "  " + DateAndTime.Now.TimeOfDay.ToString(), false);
                 string[] RetArray = objOMan.FnSetToDB(objXmlMsg.FuncSetXMLString(ColnEntVar, dsFlds, StrErrMsg), Conversions.ToString(blnAllowOverride));
                 objXmlMsg.FuncGetXMLString(RetArray[1], ref ColnEntVar, ref dsFlds, ref StrRtnErrMsg, StrDetXmlSchema);
-                object FnJS = RetArray[0];
+                object RetValue = RetArray[0];
                 FnExecuteTask(false);
-                return FnJS;
+                return RetValue;
             }
 
             catch (Exception exp)
@@ -608,9 +608,9 @@ namespace WELNONO
                 FnChangeColValues("evDateTime", Strings.Format(DateAndTime.Now.Date, Global_asax.DateFormat) + "  " + DateAndTime.Now.TimeOfDay.ToString(), false);
                 string[] RetArray = objOMan.FnSetToDB(objXmlMsg.FuncSetXMLString(ColnEntVar, dsFlds, StrErrMsg), Conversions.ToString(blnAllowOverride));
                 objXmlMsg.FuncGetXMLString(RetArray[1], ref ColnEntVar, ref dsFlds, ref StrRtnErrMsg, StrDetXmlSchema);
-                object FnJS = RetArray[0];
+                object RetValue = RetArray[0];
                 FnExecuteTask(false);
-                return FnJS;
+                return RetValue;
             }
 
             catch (Exception exp)
@@ -629,9 +629,9 @@ namespace WELNONO
                 FnChangeColValues("evDateTime", Strings.Format(DateAndTime.Now.Date, Global_asax.DateFormat) + "  " + DateAndTime.Now.TimeOfDay.ToString(), false);
                 string[] RetArray = objOMan.FnCallFrmUIEvent(objXmlMsg.FuncSetXMLString(ColnEntVar, dsFlds, StrErrMsg), CtlName, EventName, blnAllowOverride);
                 objXmlMsg.FuncGetXMLString(RetArray[1], ref ColnEntVar, ref dsFlds, ref StrRtnErrMsg, StrDetXmlSchema);
-                string FnJS = RetArray[0];
+                string RetValue = RetArray[0];
                 FnExecuteTask(false);
-                return FnJS;
+                return RetValue;
             }
 
             catch (Exception exp)
@@ -649,9 +649,9 @@ namespace WELNONO
                 FnChangeColValues("evDateTime", Strings.Format(DateAndTime.Now.Date, Global_asax.DateFormat) + "  " + DateAndTime.Now.TimeOfDay.ToString(), false);
                 string[] RetArray = objOMan.FnInitPage(objXmlMsg.FuncSetXMLString(ColnEntVar, dsFlds, StrErrMsg), blnAllowOverride);
                 objXmlMsg.FuncGetXMLString(RetArray[1], ref ColnEntVar, ref dsFlds, ref StrRtnErrMsg, StrDetXmlSchema);
-                string FnJS = RetArray[0];
+                string RetValue = RetArray[0];
                 FnExecuteTask(false);
-                return FnJS;
+                return RetValue;
             }
 
             catch (Exception exp)
@@ -666,7 +666,7 @@ namespace WELNONO
         {
             try
             {
-                string FnJS = null;
+                string Script = null;
                 string[] ArrSplit = Strings.Split(Value, "|", -1, CompareMethod.Binary);
                 int count = ArrSplit.Length - 1;
                 int index = 0;
@@ -675,7 +675,7 @@ namespace WELNONO
                 {
                     if (Operators.CompareString(FnName, "", false) != 0)
                     {
-                        FnJS = FnJS + FnName + "('" + ArrSplit[index] + "');";
+                        Script = Script + FnName + "('" + ArrSplit[index] + "');";
                     }
 
                     else
@@ -686,7 +686,7 @@ namespace WELNONO
                     index++;
                 }
 
-                return FnJS;
+                return Script;
             }
             catch (Exception exp)
             {
@@ -701,16 +701,16 @@ namespace WELNONO
             try
             {
                 ViewState["ScrTaskName"] = FnRtnColValue("evTaskName");
-                string FnJS;
+                string Script;
 
                 if (Operators.ConditionalCompareObjectNotEqual(ViewState["ScrTaskName"], "", false))
                 {
-                    FnJS = "<SCRIPT language='javascript'>" + FnSplitTaskGrp(Conversions.ToString(ViewState["ScrTaskName"]), "FnExecuteTasks") + "</SCRIPT>";
+                    Script = "<SCRIPT language='javascript'>" + FnSplitTaskGrp(Conversions.ToString(ViewState["ScrTaskName"]), "FnExecuteTasks") + "</SCRIPT>";
 
-                    if (!IsFromPB) RegisterStartupScript("ExecuteTask", FnJS);
+                    if (!IsFromPB) RegisterStartupScript("ExecuteTask", Script);
                     else
                     {
-                        RegisterStartupScript("DefaultExecuteTask", FnJS);
+                        RegisterStartupScript("DefaultExecuteTask", Script);
                     }
 
                     FnSplitTaskGrp(Conversions.ToString(ViewState["ScrTaskName"]), "");

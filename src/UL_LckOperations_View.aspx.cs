@@ -21,14 +21,14 @@ namespace WELNONO
         {
             try
             {
-                DataRow dtrowLCK_tOperations;
+                DataRow dtrowNew;
                 // Every table is read and written through Rows[0]. This guard creates that row
                 // when the table is empty, so the indexer below cannot go out of range. Later
                 // rows, if any, are never touched.
                 if (dsFlds.Tables["LCK_tOperations"].Rows.Count <= 0)
                 {
-                    dtrowLCK_tOperations = dsFlds.Tables["LCK_tOperations"].NewRow();
-                    dsFlds.Tables["LCK_tOperations"].Rows.Add(dtrowLCK_tOperations);
+                    dtrowNew = dsFlds.Tables["LCK_tOperations"].NewRow();
+                    dsFlds.Tables["LCK_tOperations"].Rows.Add(dtrowNew);
                 }
                 DataRow dtrowLCK_tOperations_R1 = default(DataRow);
                 dtrowLCK_tOperations_R1 = dsFlds.Tables["LCK_tOperations"].Rows[0];
@@ -54,36 +54,36 @@ namespace WELNONO
                 dtrowLCK_tOperations_R1 = null;
                 if (dsFlds.Tables["TBLCONTROL"].Rows.Count <= 0)
                 {
-                    dtrowLCK_tOperations = dsFlds.Tables["TBLCONTROL"].NewRow();
-                    dsFlds.Tables["TBLCONTROL"].Rows.Add(dtrowLCK_tOperations);
+                    dtrowNew = dsFlds.Tables["TBLCONTROL"].NewRow();
+                    dsFlds.Tables["TBLCONTROL"].Rows.Add(dtrowNew);
                 }
-                DataRow dtrowLCK_tOperations_R3 = default(DataRow);
-                dtrowLCK_tOperations_R3 = dsFlds.Tables["TBLCONTROL"].Rows[0];
+                DataRow dtrowTBLCONTROL = default(DataRow);
+                dtrowTBLCONTROL = dsFlds.Tables["TBLCONTROL"].Rows[0];
                 // These hidden fields carry the operating branch and business date back to the
                 // business layer on each request. They are stored in TBLCONTROL rather than in the
                 // locker operation row.
-                dtrowLCK_tOperations_R3["OprBrID"] = HDNOprBrID.Value;
-                dtrowLCK_tOperations_R3["BusnsDate"] = HDNBusnsDate.Value;
-                dtrowLCK_tOperations_R3 = null;
+                dtrowTBLCONTROL["OprBrID"] = HDNOprBrID.Value;
+                dtrowTBLCONTROL["BusnsDate"] = HDNBusnsDate.Value;
+                dtrowTBLCONTROL = null;
                 if (dsFlds.Tables["TBLCONTROLDEF"].Rows.Count <= 0)
                 {
-                    dtrowLCK_tOperations = dsFlds.Tables["TBLCONTROLDEF"].NewRow();
-                    dsFlds.Tables["TBLCONTROLDEF"].Rows.Add(dtrowLCK_tOperations);
+                    dtrowNew = dsFlds.Tables["TBLCONTROLDEF"].NewRow();
+                    dsFlds.Tables["TBLCONTROLDEF"].Rows.Add(dtrowNew);
                 }
-                DataRow dtrowLCK_tOperations_R2 = default(DataRow);
-                dtrowLCK_tOperations_R2 = dsFlds.Tables["TBLCONTROLDEF"].Rows[0];
+                DataRow dtrowTBLCONTROLDEF = default(DataRow);
+                dtrowTBLCONTROLDEF = dsFlds.Tables["TBLCONTROLDEF"].Rows[0];
                 // Screen definition values are sent on every call in TBLCONTROLDEF, so they must
                 // be restored into the hidden fields by FnRetriveFromDs to survive the round trip.
-                dtrowLCK_tOperations_R2["HDU_PK_ID"] = HDN_HDU_PK_ID.Value;
-                dtrowLCK_tOperations_R2["URL"] = HDN_URL.Value;
-                dtrowLCK_tOperations_R2["DynTlBrChange"] = HdnDynTlBrChange.Value;
-                dtrowLCK_tOperations_R2 = null;
+                dtrowTBLCONTROLDEF["HDU_PK_ID"] = HDN_HDU_PK_ID.Value;
+                dtrowTBLCONTROLDEF["URL"] = HDN_URL.Value;
+                dtrowTBLCONTROLDEF["DynTlBrChange"] = HdnDynTlBrChange.Value;
+                dtrowTBLCONTROLDEF = null;
                 // The task row is created first so that ProcClearOMTaskDS always has a row to
                 // clear.
                 if (dsFlds.Tables["TBLOMTASK"].Rows.Count <= 0)
                 {
-                    dtrowLCK_tOperations = dsFlds.Tables["TBLOMTASK"].NewRow();
-                    dsFlds.Tables["TBLOMTASK"].Rows.Add(dtrowLCK_tOperations);
+                    dtrowNew = dsFlds.Tables["TBLOMTASK"].NewRow();
+                    dsFlds.Tables["TBLOMTASK"].Rows.Add(dtrowNew);
                 }
                 // Pending task data is cleared on every assignment, so values from an earlier
                 // reply are not sent again with this request.
@@ -110,11 +110,11 @@ namespace WELNONO
                 sbRecModifiedStatus.InnerText = FnRtnColValue("evRecModifiedStatus");
                 sbModifiedBy.InnerText = FnRtnColValue("evModifiedBy");
                 sbModifiedDate.InnerText = FnRtnColValue("evModifiedDate");
-                DataRow dtrowLCK_tOperations;
+                DataRow dtrowNew;
                 if (dsFlds.Tables["LCK_tOperations"].Rows.Count <= 0)
                 {
-                    dtrowLCK_tOperations = dsFlds.Tables["LCK_tOperations"].NewRow();
-                    dsFlds.Tables["LCK_tOperations"].Rows.Add(dtrowLCK_tOperations);
+                    dtrowNew = dsFlds.Tables["LCK_tOperations"].NewRow();
+                    dsFlds.Tables["LCK_tOperations"].Rows.Add(dtrowNew);
                 }
                 DataRow dtrowLCK_tOperations_R1 = default(DataRow);
                 dtrowLCK_tOperations_R1 = dsFlds.Tables["LCK_tOperations"].Rows[0];
@@ -135,29 +135,29 @@ namespace WELNONO
                 dtrowLCK_tOperations_R1 = null;
                 if (dsFlds.Tables["TBLCONTROL"].Rows.Count <= 0)
                 {
-                    dtrowLCK_tOperations = dsFlds.Tables["TBLCONTROL"].NewRow();
-                    dsFlds.Tables["TBLCONTROL"].Rows.Add(dtrowLCK_tOperations);
+                    dtrowNew = dsFlds.Tables["TBLCONTROL"].NewRow();
+                    dsFlds.Tables["TBLCONTROL"].Rows.Add(dtrowNew);
                 }
-                DataRow dtrowLCK_tOperations_R3 = default(DataRow);
-                dtrowLCK_tOperations_R3 = dsFlds.Tables["TBLCONTROL"].Rows[0];
-                HDNOprBrID.Value = Conversions.ToString(FnChkDBNull(dtrowLCK_tOperations_R3["OprBrID"], "String"));
-                HDNBusnsDate.Value = Conversions.ToString(FnChkDBNull(dtrowLCK_tOperations_R3["BusnsDate"], "String"));
-                dtrowLCK_tOperations_R3 = null;
+                DataRow dtrowTBLCONTROL = default(DataRow);
+                dtrowTBLCONTROL = dsFlds.Tables["TBLCONTROL"].Rows[0];
+                HDNOprBrID.Value = Conversions.ToString(FnChkDBNull(dtrowTBLCONTROL["OprBrID"], "String"));
+                HDNBusnsDate.Value = Conversions.ToString(FnChkDBNull(dtrowTBLCONTROL["BusnsDate"], "String"));
+                dtrowTBLCONTROL = null;
                 if (dsFlds.Tables["TBLCONTROLDEF"].Rows.Count <= 0)
                 {
-                    dtrowLCK_tOperations = dsFlds.Tables["TBLCONTROLDEF"].NewRow();
-                    dsFlds.Tables["TBLCONTROLDEF"].Rows.Add(dtrowLCK_tOperations);
+                    dtrowNew = dsFlds.Tables["TBLCONTROLDEF"].NewRow();
+                    dsFlds.Tables["TBLCONTROLDEF"].Rows.Add(dtrowNew);
                 }
-                DataRow dtrowLCK_tOperations_R2 = default(DataRow);
-                dtrowLCK_tOperations_R2 = dsFlds.Tables["TBLCONTROLDEF"].Rows[0];
-                HDN_HDU_PK_ID.Value = Conversions.ToString(FnChkDBNull(dtrowLCK_tOperations_R2["HDU_PK_ID"], "String"));
-                HDN_URL.Value = Conversions.ToString(FnChkDBNull(dtrowLCK_tOperations_R2["URL"], "String"));
-                HdnDynTlBrChange.Value = Conversions.ToString(FnChkDBNull(dtrowLCK_tOperations_R2["DynTlBrChange"], "String"));
-                dtrowLCK_tOperations_R2 = null;
+                DataRow dtrowTBLCONTROLDEF = default(DataRow);
+                dtrowTBLCONTROLDEF = dsFlds.Tables["TBLCONTROLDEF"].Rows[0];
+                HDN_HDU_PK_ID.Value = Conversions.ToString(FnChkDBNull(dtrowTBLCONTROLDEF["HDU_PK_ID"], "String"));
+                HDN_URL.Value = Conversions.ToString(FnChkDBNull(dtrowTBLCONTROLDEF["URL"], "String"));
+                HdnDynTlBrChange.Value = Conversions.ToString(FnChkDBNull(dtrowTBLCONTROLDEF["DynTlBrChange"], "String"));
+                dtrowTBLCONTROLDEF = null;
                 if (dsFlds.Tables["TBLOMTASK"].Rows.Count <= 0)
                 {
-                    dtrowLCK_tOperations = dsFlds.Tables["TBLOMTASK"].NewRow();
-                    dsFlds.Tables["TBLOMTASK"].Rows.Add(dtrowLCK_tOperations);
+                    dtrowNew = dsFlds.Tables["TBLOMTASK"].NewRow();
+                    dsFlds.Tables["TBLOMTASK"].Rows.Add(dtrowNew);
                 }
                 // Task data that came back with the dataset is picked up after the fields are
                 // loaded, using the same TBLOMTASK row that was ensured above.
@@ -502,13 +502,13 @@ namespace WELNONO
         {
             try
             {
-                DataRow dtrowLCK_tOperations;
+                DataRow dtrowNew;
                 // Clearing writes empty strings rather than removing rows. This keeps row 0 in
                 // place for the next read or assign.
                 if (dsFlds.Tables["LCK_tOperations"].Rows.Count <= 0)
                 {
-                    dtrowLCK_tOperations = dsFlds.Tables["LCK_tOperations"].NewRow();
-                    dsFlds.Tables["LCK_tOperations"].Rows.Add(dtrowLCK_tOperations);
+                    dtrowNew = dsFlds.Tables["LCK_tOperations"].NewRow();
+                    dsFlds.Tables["LCK_tOperations"].Rows.Add(dtrowNew);
                 }
                 DataRow dtrowLCK_tOperations_R1 = default(DataRow);
                 dtrowLCK_tOperations_R1 = dsFlds.Tables["LCK_tOperations"].Rows[0];
@@ -527,29 +527,29 @@ namespace WELNONO
                 dtrowLCK_tOperations_R1 = null;
                 if (dsFlds.Tables["TBLCONTROL"].Rows.Count <= 0)
                 {
-                    dtrowLCK_tOperations = dsFlds.Tables["TBLCONTROL"].NewRow();
-                    dsFlds.Tables["TBLCONTROL"].Rows.Add(dtrowLCK_tOperations);
+                    dtrowNew = dsFlds.Tables["TBLCONTROL"].NewRow();
+                    dsFlds.Tables["TBLCONTROL"].Rows.Add(dtrowNew);
                 }
-                DataRow dtrowLCK_tOperations_R3 = default(DataRow);
-                dtrowLCK_tOperations_R3 = dsFlds.Tables["TBLCONTROL"].Rows[0];
-                dtrowLCK_tOperations_R3["OprBrID"] = "";
-                dtrowLCK_tOperations_R3["BusnsDate"] = "";
-                dtrowLCK_tOperations_R3 = null;
+                DataRow dtrowTBLCONTROL = default(DataRow);
+                dtrowTBLCONTROL = dsFlds.Tables["TBLCONTROL"].Rows[0];
+                dtrowTBLCONTROL["OprBrID"] = "";
+                dtrowTBLCONTROL["BusnsDate"] = "";
+                dtrowTBLCONTROL = null;
                 if (dsFlds.Tables["TBLCONTROLDEF"].Rows.Count <= 0)
                 {
-                    dtrowLCK_tOperations = dsFlds.Tables["TBLCONTROLDEF"].NewRow();
-                    dsFlds.Tables["TBLCONTROLDEF"].Rows.Add(dtrowLCK_tOperations);
+                    dtrowNew = dsFlds.Tables["TBLCONTROLDEF"].NewRow();
+                    dsFlds.Tables["TBLCONTROLDEF"].Rows.Add(dtrowNew);
                 }
-                DataRow dtrowLCK_tOperations_R2 = default(DataRow);
-                dtrowLCK_tOperations_R2 = dsFlds.Tables["TBLCONTROLDEF"].Rows[0];
-                dtrowLCK_tOperations_R2["HDU_PK_ID"] = "";
-                dtrowLCK_tOperations_R2["URL"] = "";
-                dtrowLCK_tOperations_R2["DynTlBrChange"] = "";
-                dtrowLCK_tOperations_R2 = null;
+                DataRow dtrowTBLCONTROLDEF = default(DataRow);
+                dtrowTBLCONTROLDEF = dsFlds.Tables["TBLCONTROLDEF"].Rows[0];
+                dtrowTBLCONTROLDEF["HDU_PK_ID"] = "";
+                dtrowTBLCONTROLDEF["URL"] = "";
+                dtrowTBLCONTROLDEF["DynTlBrChange"] = "";
+                dtrowTBLCONTROLDEF = null;
                 if (dsFlds.Tables["TBLOMTASK"].Rows.Count <= 0)
                 {
-                    dtrowLCK_tOperations = dsFlds.Tables["TBLOMTASK"].NewRow();
-                    dsFlds.Tables["TBLOMTASK"].Rows.Add(dtrowLCK_tOperations);
+                    dtrowNew = dsFlds.Tables["TBLOMTASK"].NewRow();
+                    dsFlds.Tables["TBLOMTASK"].Rows.Add(dtrowNew);
                 }
                 // As in FnAssignToDataset, task rows are cleared by ProcClearOMTaskDS instead of
                 // having their columns blanked here.

@@ -21,7 +21,7 @@ namespace WELNONO
 					DataSet DS=new DataSet();
 					int j;
 					string strMenuId,strChild;
-					XmlDocument x1=new XmlDocument();
+					XmlDocument xmlMenu=new XmlDocument();
 					if (!string.IsNullOrEmpty(Request.QueryString["MID"]))
 						strMenuId = Request.QueryString["MID"];
 					else
@@ -89,8 +89,8 @@ namespace WELNONO
 					}
 					if (DS.Tables.Count>0)
 					{
-						x1.LoadXml(strChild);
-						Xml2.Document=x1;
+						xmlMenu.LoadXml(strChild);
+						Xml2.Document=xmlMenu;
 						Xml2.Visible=true;
 					}
 

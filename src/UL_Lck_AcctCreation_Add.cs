@@ -567,11 +567,11 @@ public partial class UL_Lck_AcctCreation_Add : System.Web.UI.Page
         string RtnTskGrpContent = null;
         try
         {
-            string[] Arr1;
+            string[] ArrTasks;
             int i;
             // Task names are separated by "|". For example, "A|B" yields two entries, A and B.
-            Arr1 = Strings.Split(Value, "|", -1, CompareMethod.Binary);
-            for (i = 0; i <= Arr1.Length - 1; i++)
+            ArrTasks = Strings.Split(Value, "|", -1, CompareMethod.Binary);
+            for (i = 0; i <= ArrTasks.Length - 1; i++)
             {
                 // Strings.StrComp treats a null FnName the same as an empty one. A non-empty name
                 // builds a script call for each task; an empty name hands each task to
@@ -580,11 +580,11 @@ public partial class UL_Lck_AcctCreation_Add : System.Web.UI.Page
                 {
                     // With FnName "FnExecuteTasks" and the value "A|B", this builds
                     // FnExecuteTasks('A');FnExecuteTasks('B');
-                    RtnTskGrpContent = RtnTskGrpContent + FnName + @"('" + Arr1[i] + @"');";
+                    RtnTskGrpContent = RtnTskGrpContent + FnName + @"('" + ArrTasks[i] + @"');";
                 }
                 else
                 {
-                    FnExeCuteServerTasks(Arr1[i]);
+                    FnExeCuteServerTasks(ArrTasks[i]);
                 }
             }
         }
