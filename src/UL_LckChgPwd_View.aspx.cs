@@ -593,7 +593,7 @@ namespace WELNONO
 		}
 		
 		#endregion
-		#region Check_Box_Handling
+		#region Task_And_Caption_Handling
 
 		private string FnSplitTaskGrp(string Value, string FnName)
 		{
